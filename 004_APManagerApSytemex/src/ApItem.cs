@@ -746,7 +746,7 @@ namespace APManagerApSytemex
                         // it shows "Auto 40/20 MHz", and no other band value is affected.
                         if (band == WirelessBandWidth.MHZ_Auto)
                         {
-                            if (freq != SsidItem.Frequency._2_4GHz)
+                            if (freq != SsidItem.Frequency.FREQUENCY_2)
                             {
                                 return "Auto 40/20 MHz";
                             }
@@ -4213,8 +4213,8 @@ namespace APManagerApSytemex
         /// <param name="enc">Type:SnmpVersionParameter.Encryption　暗号強度参照用</param>
         public bool IsEncryptionSupported(SnmpVersionParameter.Encryption enc)
         {
-            // デフォルトでは、SnmpVersionParameter.Encryption.NOT_AUTHに該当する0000を使用
-            if (enc == SnmpVersionParameter.Encryption.NOT_AUTH)
+            // デフォルトでは、SnmpVersionParameter.Encryption.NONEに該当する0000を使用
+            if (enc == SnmpVersionParameter.Encryption.NONE)
             {
                 return true;
             }

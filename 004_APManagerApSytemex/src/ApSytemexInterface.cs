@@ -1168,7 +1168,7 @@ namespace APManagerApSytemex
             // In URL mode the server is sent as a string. Otherwise it is parsed and sent as an
             // IpAddress, and a value that is not an IP makes IPAddress.Parse throw FormatException
             // to the caller.
-            if (targetAp.RadiusServerSettingType == ApItem.RadiusServerItemType.URL)
+            if (targetAp.RadiusServerSettingType == ApItem.RadiusSettingType.String)
             {
                 string ret = setSnmpString(agent_addr, SytemexOid.RADIUS_PRIMARY_SERVER + index, primary.Url, targetAp.SnmpVersion);
                 if (ret == null)
@@ -1224,7 +1224,7 @@ namespace APManagerApSytemex
                 }
             }
 
-            if (targetAp.RadiusServerSettingType == ApItem.RadiusServerItemType.URL)
+            if (targetAp.RadiusServerSettingType == ApItem.RadiusSettingType.String)
             {
                 string ret1 = setSnmpString(agent_addr, SytemexOid.RADIUS_SECONDARY_SERVER + index, secondary.Url, targetAp.SnmpVersion);
                 if (ret1 == null)
@@ -1619,7 +1619,7 @@ namespace APManagerApSytemex
         {
 
             int configuration;
-            if (targetAp.IPAllocation == ApItem.IPAllocationType.Auto)
+            if (targetAp.IPAllocation == ApItem.IPAddressAllocation.DHCP_CLIENT)
             {
                 configuration = 1;
             }
@@ -1674,7 +1674,7 @@ namespace APManagerApSytemex
 
             // The gateway is written when the address is static, or when its own allocation is not
             // AUTO. An empty string skips it.
-            if (configuration == 2 || targetAp.DefaultGatewayAllocation != ApItem.DefaultGWDnsServerIP.AUTO)
+            if (configuration == 2 || targetAp.DefaultGatewayAllocation != ApItem.DefaultGWDnsServerIP.DHCP)
             {
                 if (targetAp.DefaultGatewayString != "")
                 {
@@ -1686,7 +1686,7 @@ namespace APManagerApSytemex
             }
 
             // Same rule for DNS: each non-empty server is written on its own.
-            if (configuration == 2 || targetAp.PrimaryDnsAllocation != ApItem.DefaultGWDnsServerIP.AUTO)
+            if (configuration == 2 || targetAp.PrimaryDnsAllocation != ApItem.DefaultGWDnsServerIP.DHCP)
             {
                 if (targetAp.PrimaryDnsServer != "")
                 {
@@ -2932,7 +2932,7 @@ namespace APManagerApSytemex
             if (list.Count == 0)
             {
                 // MACアドレスが１つもないので、登録
-                string ret = setSnmpString(agent_addr, SytemexOid.LANCONFIG_MACFILTER_ADD + ".1", mac_addr, sp);
+                string ret = setSnmpString(agent_addr, SytemexOid.LANCONFIG_MACFILTER_ADD + "1", mac_addr, sp);
                 if (ret == null)
                 {
                     return SNMP_RESULT.ERROR;
@@ -2945,7 +2945,7 @@ namespace APManagerApSytemex
                 string[] splits = list[list.Count - 1].oid.Split(new char[] { '.' });
                 number = int.Parse(splits[splits.Length - 1]);
                 number++;
-                string ret = setSnmpString(agent_addr, SytemexOid.LANCONFIG_MACFILTER_ADD + "." + number.ToString(), mac_addr, sp);
+                string ret = setSnmpString(agent_addr, SytemexOid.LANCONFIG_MACFILTER_ADD + number.ToString(), mac_addr, sp);
                 if (ret == null)
                 {
                     return SNMP_RESULT.ERROR;
@@ -2991,7 +2991,7 @@ namespace APManagerApSytemex
                 string[] oidList = new string[macCount];
                 for(int i=0;i<macCount;i++)
                 {
-                    oidList[i] = SytemexOid.LANCONFIG_MACFILTER_ADD + "." + (i + 1).ToString();
+                    oidList[i] = SytemexOid.LANCONFIG_MACFILTER_ADD + (i + 1).ToString();
                 }
                 int result = setSnmpStrings(agent_addr, oidList, mac_addr, sp);
                 if (result == -1)
@@ -3005,7 +3005,7 @@ namespace APManagerApSytemex
                 string[] oidList = new string[macCount];
                 for(int i=0;i<macCount;i++)
                 {
-                    oidList[i] = SytemexOid.LANCONFIG_MACFILTER_ADD + "." + (list.Count+i+1).ToString();
+                    oidList[i] = SytemexOid.LANCONFIG_MACFILTER_ADD + (list.Count+i+1).ToString();
                 }
                 int result = setSnmpStrings(agent_addr, oidList, mac_addr, sp);
                 if (result == -1)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SnmpSharpNet;
-using ApGetInstallInfo;
 using System.Net;
 
 namespace APManagerApSytemex
