@@ -1,6 +1,7 @@
 #!/bin/sh
 # Starts and stops one stand-in access point: Debian's snmpd for unit NAME, configured from
-# common.conf and NAME.conf, its vendor tree served by apmib.py from vendor.mib and NAME.mib.
+# common.conf and NAME.conf, its vendor tree served by apmib.py from vendor.mib and NAME.mib
+# (if there is one).
 #   unit.sh start NAME [LISTEN]   LISTEN: snmpd's listening address, default udp:161 (every
 #                                 address of the current network namespace)
 #   unit.sh stop NAME
@@ -23,8 +24,9 @@ start)
     else
         : > "$state/unit.mib"
     fi
-    echo "pass_persist .1.3.6.1.4.1.41868 $here/apmib.py $here/vendor.mib $here/$name.mib $state/unit.mib" \
-        > "$state/run.conf"
+    mibs="$here/vendor.mib"
+    [ -f "$here/$name.mib" ] && mibs="$mibs $here/$name.mib"
+    echo "pass_persist .1.3.6.1.4.1.41868 $here/apmib.py $mibs $state/unit.mib" > "$state/run.conf"
     MIBS= MIBDIRS=/nonexistent snmpd -C -c "$here/common.conf,$here/$name.conf,$state/run.conf" \
         -p "$state/snmpd.pid" --persistentDir="$state/persist" -Lf "$state/snmpd.log" "$listen" || exit 1
     for i in 1 2 3 4 5 6 7 8 9 10; do
@@ -37,12 +39,12 @@ start)
 stop)
     running || exit 0
     pid=$(cat "$state/snmpd.pid")
-    kill "$pid"
-    for i in 1 2 3 4 5 6 7 8 9 10; do
+    kill "$pid" 2>/dev/null
+    for i in $(seq 25); do
         kill -0 "$pid" 2>/dev/null || exit 0
         sleep 0.2
     done
-    kill -9 "$pid"
+    kill -9 "$pid" 2>/dev/null
     ;;
 *)
     echo "usage: unit.sh start NAME [LISTEN] | unit.sh stop NAME" >&2
