@@ -301,9 +301,14 @@ namespace APManager.Tests
             listener.Start(Port);
             try
             {
-                Thread.Sleep(300);
-                ApUnits.SendTrap(unit, Port, options, trap);
-                Assert.True(received.WaitOne(5000));
+                // the listener binds its port on its own thread: send until it hears one
+                bool heard = false;
+                for (int i = 0; i < 5 && !heard; i++)
+                {
+                    ApUnits.SendTrap(unit, Port, options, trap);
+                    heard = received.WaitOne(1000);
+                }
+                Assert.True(heard);
                 TrapData data = new TrapData();
                 Assert.True(listener.GetData(ref data));
                 Assert.Equal(unit, data.ip);
