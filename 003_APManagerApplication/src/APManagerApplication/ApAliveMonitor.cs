@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 using APManagerApSytemex;
-using APManagerLite;
 
 namespace APManagerApplication
 {
@@ -526,7 +525,7 @@ namespace APManagerApplication
         /// <summary>
         /// XmlSerializer requires a parameterless constructor.
         /// </summary>
-        public ApDevice() : base("", "", "", ApBase.ApModel.UNKNOWN, "", "") { }
+        public ApDevice() : base("", "", "", ApBase.ApModel.NotSupport, "", "") { }
 
         public ApDevice(string ipAddressString, string macAddressString, string name, ApBase.ApModel model, string modelString, string version)
             : base(ipAddressString, macAddressString, name, model, modelString, version) { }

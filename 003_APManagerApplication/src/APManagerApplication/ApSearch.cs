@@ -193,7 +193,7 @@ namespace APManagerApplication
                     };
 
                     // Order of attempts: a new device uses automatic, then v3Sp when v3 is on. A
-                    // saved device uses its stored version, then v3Sp if that version was V2,
+                    // saved device uses its stored version, then v3Sp if that version was V1V2C,
                     // otherwise automatic.
                     if (isSearchNew)
                     {
@@ -233,7 +233,7 @@ namespace APManagerApplication
                             catch (System.Exception e)
                             {
                                 //指定したバージョンが取得できなかった場合
-                                if(targetSnmpVersion.VersionCode == SnmpVersionParameter.Version.V2)
+                                if(targetSnmpVersion.VersionCode == SnmpVersionParameter.Version.V1V2C)
                                 {
                                     act(v3Sp);
                                 }
