@@ -563,7 +563,7 @@ namespace APManagerLite
             var updateIf = new ApSytemexInterface();
             updateIf.SetCommunityName = apSytemexIf.SetCommunityName;
             updateIf.GetCommunityName = apSytemexIf.GetCommunityName;
-            updateIf.UpdateApItem(apDevice.IPAddressString, apDevice);
+            updateIf.UpdateApItem(apDevice.IPAddressString, apDevice, sp);
             // Every device that is found is marked ALIVE, whatever UpdateApItem left in Status.
             apDevice.Status = ApStatus.ALIVE;
             FileLogger.GetInstance().WriteLine(
