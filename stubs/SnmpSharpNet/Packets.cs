@@ -177,17 +177,17 @@ namespace SnmpSharpNet
         /// Reads the message header and security parameters (engine id, boots, time, user) into
         /// USM without checking or decrypting anything.
         /// </summary>
-        public UserSecurityModel GetUSM(byte[] data, int length)
+        public void GetUSM(byte[] data, int length)
         {
             Parse(data, length, false);
             USM.SecurityName.Set(System.Text.Encoding.UTF8.GetString(userName));
-            return USM;
         }
 
         /// <summary>
         /// Decodes the message with the user settings in USM: the user name must match, the
-        /// digest must be right when the message is authenticated and the scoped PDU is
-        /// decrypted when it is private. Throws when any of that fails.
+        /// digest must be right when the message is authenticated (only reports may come
+        /// without for a user with authentication) and the scoped PDU is decrypted when it is
+        /// private. Throws when any of that fails.
         /// </summary>
         public void decode(byte[] data, int length)
         {
@@ -201,8 +201,8 @@ namespace SnmpSharpNet
 
         /// <summary>
         /// Encodes pdu for the engine in p at the security level p's settings give; reportable
-        /// is set, as for every request. A discovery probe is sent with p's engine id still
-        /// empty and no user.
+        /// is set, as for every request. A discovery probe carries no engine id, user or
+        /// security.
         /// </summary>
         internal static byte[] Encode(Pdu pdu, SecureAgentParameters p, int msgId, bool discovery)
         {
@@ -309,6 +309,10 @@ namespace SnmpSharpNet
             scoped.ReadOctets();
             scoped.ReadOctets();
             Pdu = Pdu.Decode(scoped);
+            if ((flags[0] & 1) == 0 && USM.Authentication != AuthenticationDigests.None && Pdu.Type != PduType.Report)
+            {
+                throw new InvalidDataException("Unauthenticated message for a user with authentication.");
+            }
         }
     }
 

@@ -293,8 +293,8 @@ namespace SnmpSharpNet
 
     public static class SnmpConstants
     {
-        public const byte SMI_NOSUCHOBJECT = 0x80;
-        public const byte SMI_NOSUCHINSTANCE = 0x81;
+        internal const byte SMI_NOSUCHOBJECT = 0x80;
+        internal const byte SMI_NOSUCHINSTANCE = 0x81;
         public const byte SMI_ENDOFMIBVIEW = 0x82;
 
         public static string GetTypeName(byte type)
