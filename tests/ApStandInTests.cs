@@ -271,6 +271,21 @@ namespace APManager.Tests
         }
 
         [Fact]
+        public void V3WithMd5AndDesAndTheReportOfAWrongPassword()
+        {
+            SnmpVersionParameter v3 = new SnmpVersionParameter
+            {
+                VersionCode = SnmpVersionParameter.Version.V3, UserName = "md5des", AuthenticationType = SnmpVersionParameter.Authentication.MD5,
+                Password = "md5pass12", EncryptionType = SnmpVersionParameter.Encryption.DES, PreSharedKey = "despass12",
+            };
+            int time = random.Next(24);
+            Assert.Equal(time, api.setSnmpInteger(ApUnits.U2, SytemexOid.FIRMWARE_UPDATE_TIME, time, v3));
+            Assert.Equal(time, api.getSnmpInteger(ApUnits.U2, SytemexOid.FIRMWARE_UPDATE_TIME, v3));
+            v3.Password = "wrongpass12";
+            Assert.Equal(-1, api.getSnmpInteger(ApUnits.U2, SytemexOid.FIRMWARE_UPDATE_TIME, v3));
+        }
+
+        [Fact]
         public void AUnitThatDoesNotAnswerFailsTheRead()
         {
             ApItem ap = new ApItem(ApUnits.Silent.ToString(), "00:90:fe:00:00:19", "", ApBase.ApModel.BE187M, "WAB-BE187-M", "Ver2.0.1");
@@ -318,6 +333,15 @@ namespace APManager.Tests
             {
                 listener.Stop();
             }
+        }
+
+        // The listener drops datagrams of 70 bytes or less: the v1 enterprise OID is long enough to pass.
+        [Fact]
+        public void AV1TrapReachesTheListener()
+        {
+            TrapData data = Receive(ApUnits.U3, "-v 1 -c public", SytemexOid.ROOT + ".1010.1.3.1.2.3.4.5.6.7.8 " + ApUnits.U3 + " 6 1 \"\" " + SytemexOid.TRAP + ".3 i 2");
+            Assert.Equal(TRAP_TYPE.LINK_DOWN, data.trapType);
+            Assert.Equal(2, data.status);
         }
 
         [Fact]
