@@ -14,7 +14,7 @@ namespace APManager.Tests
     public class FormMainTests
     {
         // Forms run on an STA thread, as Program.Main runs them; what the body throws is thrown here.
-        private static void OnStaThread(Action body)
+        internal static void OnStaThread(Action body)
         {
             Exception error = null;
             Thread thread = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
