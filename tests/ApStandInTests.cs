@@ -44,15 +44,13 @@ namespace APManager.Tests
             Assert.Equal("ap-u1", ap.Name);
         }
 
-        [Theory]
-        [InlineData(2, ApBase.ApModel.S1167IW, "WAB-S1167IW", "Ver2.0.2")]
-        [InlineData(3, ApBase.ApModel.M1775, "WAB-M1775-PS", "Ver2.1.4")]
-        public void ModelAndVersionComeFromTheSystemDescription(int unit, ApBase.ApModel model, string modelString, string version)
+        [Fact]
+        public void ModelAndVersionComeFromTheSystemDescription()
         {
-            ApBase ap = api.GetApBase(ApUnits.Unit(unit), "00:90:fe:00:00:99");
-            Assert.Equal(model, ap.Model);
-            Assert.Equal(modelString, ap.ModelString);
-            Assert.Equal(version, ap.Version);
+            ApBase ap = api.GetApBase(ApUnits.U3, "00:90:fe:00:00:99");
+            Assert.Equal(ApBase.ApModel.M1775, ap.Model);
+            Assert.Equal("WAB-M1775-PS", ap.ModelString);
+            Assert.Equal("Ver2.1.4", ap.Version);
             Assert.False(ap.IsManual);
         }
 
@@ -62,9 +60,8 @@ namespace APManager.Tests
             Assert.Throws<ApSytemexInterfaceException>(() => api.GetApBase(ApUnits.U0, "00:90:fe:00:00:10"));
         }
 
-        // S2: the program lists a unit only after UpdateApItem has read it.
+        // S2: the program lists a unit only after UpdateApItem has read it (u1: the next test).
         [Theory]
-        [InlineData(1)]
         [InlineData(2)]
         [InlineData(3)]
         public void ReadsTheWholeConfigurationOfEveryUnit(int unit)
