@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using APManagerApplication;
 using APManagerApSytemex;
 using APManagerAuthentication;
@@ -108,6 +109,38 @@ namespace APManager.Tests
                     Assert.Equal(u1.MACFilters.SelectMany(f => f.FilterList), read.MACFilters.SelectMany(f => f.FilterList));
                     Assert.Equal(u1.FwAutoUpdate.UpdateTime, read.FwAutoUpdate.UpdateTime);
                     Assert.Equal("WAB-M1775-PS", list.GetDevice(u3.MacAddressString).ModelString);
+                }
+                finally
+                {
+                    ClearApList();
+                }
+            }, Const.GetCommonAppPath(Const.AP_DICT_FILE_NAME));
+        }
+
+        [Fact]
+        public void ApListManagerSortLosesNoDeviceAddedMeanwhile()
+        {
+            WithoutFiles(() =>
+            {
+                ApListManager list = ApListManager.GetInstance();
+                SerializableDictionary<string, ApDevice> dict = list.Initialize();
+                try
+                {
+                    ApDevice u1 = Found(1);
+                    list.AddDevice(u1.MacAddressString, u1);
+                    list.AddDevice("02:00:00:00:00:01", u1.Clone());
+                    // This thread holds the list's lock while Sort starts on another one, then adds
+                    // a device before it lets go.
+                    Thread sorter = new Thread(() => list.Sort(new[] { "02:00:00:00:00:01", u1.MacAddressString }));
+                    lock (dict)
+                    {
+                        sorter.Start();
+                        Thread.Sleep(500);
+                        list.AddDevice("02:00:00:00:00:02", u1.Clone());
+                    }
+                    sorter.Join();
+                    Assert.Contains("02:00:00:00:00:02", list.GetDeviceList());
+                    Assert.Contains("02:00:00:00:00:02", list.Initialize().Keys);
                 }
                 finally
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using APManagerApplication;
+using APManagerApSytemex;
 using APManagerLite;
 using Xunit;
 
@@ -105,7 +107,7 @@ namespace APManager.Tests
         }
     }
 
-    public class SearchTests
+    public class SearchTests : IApSearch
     {
         // u1-u3 as the program lists them; h1 (192.0.2.99) has a MAC of no listed vendor.
         internal static readonly string[] Units =
@@ -118,12 +120,75 @@ namespace APManager.Tests
         [Fact]
         public void TerminalSearchKeepsTheVendorMacsOfTheNetworkAndAddsTheStaticList()
         {
+            TerminalSearch search = new TerminalSearch();
             List<TerminalItem> found = null;
+            // Stop part way, while ARP threads wait for the result lock: the sweep returns nothing
+            // and the interrupted threads end without an exception (one that escapes a thread
+            // ends the program).
+            ConcurrentQueue<object> escaped = new ConcurrentQueue<object>();
+            UnhandledExceptionEventHandler handler = (sender, e) => escaped.Enqueue(e.ExceptionObject);
+            AppDomain.CurrentDomain.UnhandledException += handler;
+            try
+            {
+                Thread stopped = new Thread(() => found = search.Start("192.0.2.77", 24, 10, true));
+                lock (Ui.Get<object>(search, "resultLock"))
+                {
+                    stopped.Start();
+                    Thread.Sleep(1500);
+                    search.Stop();
+                }
+                stopped.Join();
+                Thread.Sleep(1500);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.UnhandledException -= handler;
+            }
+            Assert.Empty(found);
+            Assert.Empty(escaped);
+
             // An address outside the swept network: it is listed without ARP, with no MAC.
-            Ui.WithStaticList("127.0.0.14", () => found = new TerminalSearch().Start("192.0.2.77", 24, 10, true));
+            Ui.WithStaticList("127.0.0.14", () => found = search.Start("192.0.2.77", 24, 10, true));
 
             Assert.Equal(new[] { "192.0.2.11 00:90:fe:00:00:11", "192.0.2.12 00:90:fe:00:00:12", "192.0.2.13 00:90:fe:00:00:13", "127.0.0.14 00:00:00:00:00:00" },
                          found.Select(t => t.IPAddressString + " " + t.MacAddressString));
+        }
+
+        readonly BlockingCollection<string> events = new BlockingCollection<string>();
+        public void ApSearchStarted(bool isOheShot) { events.Add("started"); }
+        public void ApSearchFound(bool isOheShot, ApBase apBase, SnmpVersionParameter sp = null) { events.Add("found " + apBase.MacAddressString); }
+        public void ApSearchNotFound(bool isOneShot, string ipAddress) { events.Add("not found " + ipAddress); }
+        public void ApSearchFinished(bool isOheShot, bool canceld, Exception ex) { events.Add("finished " + canceld); }
+        public void ApSearchDone() { events.Add("done"); }
+
+        // L1: a continuous search reports each unit once a pass; Stop during the wait for the next
+        // pass ends it with ApSearchFinished.
+        [Fact]
+        public void ApSearchReportsTheUnitsOfAPassAndStopEndsTheContinuousSearch()
+        {
+            ApSearch search = new ApSearch();
+            search.NetworkAddressPart = "192.0.2.1";
+            search.NetworkAddressMask = 24;
+            search.SubnetMaskLimitEnable = true;
+            search.TerminalSearchEnable = true;
+            search.TerminalSearchInterval = 60;
+            search.GetCommunityName = "public";
+            search.SetCommunityName = "private";
+            search.Start(false, this);
+
+            List<string> seen = new List<string>();
+            string item;
+            while (events.TryTake(out item, 60000) && item != "done")
+            {
+                seen.Add(item);
+            }
+            Assert.Equal("done", item);
+            Assert.Equal(new[] { "found 00:90:fe:00:00:11", "found 00:90:fe:00:00:12", "found 00:90:fe:00:00:13", "started" }, seen.OrderBy(e => e, StringComparer.Ordinal));
+
+            search.Stop(true);
+            Assert.False(search.isRunning());
+            Assert.True(events.TryTake(out item, 1000));
+            Assert.Equal("finished True", item);
         }
 
         [Fact]

@@ -100,22 +100,29 @@ namespace APManagerApplication
         }
 
         /// <summary>
-        /// Acts on the dictionary directly, not through the queue. An unknown MAC is ignored, and
+        /// Acts on the dictionary directly, not through the queue, under the queue's lock that the
+        /// monitor thread holds while it adds and removes entries. An unknown MAC is ignored, and
         /// an item added later starts enabled anyway.
         /// </summary>
         public void NotifyEnableAp(string apMacAddrs)
         {
-            if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+            lock (apEventQueue)
             {
-                apAliveMonitorDict[apMacAddrs].Enabled = true;
+                if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+                {
+                    apAliveMonitorDict[apMacAddrs].Enabled = true;
+                }
             }
         }
 
         public void NotifyDisableAp(string apMacAddrs)
         {
-            if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+            lock (apEventQueue)
             {
-                apAliveMonitorDict[apMacAddrs].Enabled = false;
+                if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+                {
+                    apAliveMonitorDict[apMacAddrs].Enabled = false;
+                }
             }
         }
 
@@ -163,6 +170,10 @@ namespace APManagerApplication
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                pingObj.Dispose();
             }
             return false;
         }
@@ -214,8 +225,8 @@ namespace APManagerApplication
                                 // A remove for an unknown MAC is ignored.
                                 if (apAliveMonitorDict.ContainsKey(apEvent.MonitorItem.MacAddressString))
                                 {
+                                    logFile.WriteLine(string.Format("  AliveMonitor ap information removed IP:{0}", apAliveMonitorDict[apEvent.MonitorItem.MacAddressString].IPAddressString));
                                     apAliveMonitorDict.Remove(apEvent.MonitorItem.MacAddressString);
-                                    logFile.WriteLine(string.Format("  AliveMonitor ap information removed IP:{0}", apEvent.MonitorItem.IPAddressString));
                                 }
                                 break;
                         }

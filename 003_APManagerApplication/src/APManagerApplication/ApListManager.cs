@@ -29,7 +29,7 @@ namespace APManagerApplication
 
         /// <summary>
         /// Call this before any other member. apDict is null until it is read, and lock on a null
-        /// object throws. Returns the live dictionary object until Sort replaces it.
+        /// object throws. Returns the live dictionary object.
         /// </summary>
         public SerializableDictionary<string, ApDevice> Initialize()
         {
@@ -105,11 +105,11 @@ namespace APManagerApplication
             ApDevice apDevice = null;
 
             // Returns null for a null, empty or unknown MAC.
-            if (macAddress != null && macAddress.Length > 0 && this.apDict != null && this.apDict.ContainsKey(macAddress))
+            if (macAddress != null && macAddress.Length > 0 && this.apDict != null)
             {
                 lock (apDict)
                 {
-                    apDevice = this.apDict[macAddress];
+                    this.apDict.TryGetValue(macAddress, out apDevice);
                 }
             }
 
@@ -144,11 +144,14 @@ namespace APManagerApplication
         {
             string name = null;
 
-            if (macAddress != null && macAddress.Length > 0 && this.apDict.ContainsKey(macAddress))
+            if (macAddress != null && macAddress.Length > 0)
             {
                 lock (apDict)
                 {
-                    name = apDict[macAddress].Name;
+                    if (apDict.ContainsKey(macAddress))
+                    {
+                        name = apDict[macAddress].Name;
+                    }
                 }
             }
 
@@ -198,25 +201,32 @@ namespace APManagerApplication
         }
 
         /// <summary>
-        /// Rebuilds the dictionary in the given order so the saved file keeps that order. The call
+        /// Refills the dictionary in the given order so the saved file keeps that order. The call
         /// is ignored when the count differs from the stored count, and a repeated MAC in macs
         /// makes Add throw.
         /// </summary>
         public void Sort(string[] macs)
         {
-            if (macs.Length != apDict.Count)
+            lock (apDict)
             {
-                return;
-            }
-            SerializableDictionary<string, ApDevice> dict = new SerializableDictionary<string, ApDevice>();
+                if (macs.Length != apDict.Count)
+                {
+                    return;
+                }
+                SerializableDictionary<string, ApDevice> dict = new SerializableDictionary<string, ApDevice>();
 
-            foreach (string mac in macs)
-            {
-                dict.Add(mac, this.GetDevice(mac));
-            }
+                foreach (string mac in macs)
+                {
+                    dict.Add(mac, this.GetDevice(mac));
+                }
 
-            this.apDict = dict;
-            ApDictWrite();
+                apDict.Clear();
+                foreach (KeyValuePair<string, ApDevice> pair in dict)
+                {
+                    apDict.Add(pair.Key, pair.Value);
+                }
+                ApDictWrite();
+            }
         }
 
         /// <summary>
@@ -297,10 +307,10 @@ namespace APManagerApplication
         private void ApDictWrite()
         {
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionary<string, ApDevice>));
-            System.IO.StreamWriter file = new System.IO.StreamWriter(this.path, false, new System.Text.UTF8Encoding(false));
-
-            serializer.Serialize(file, this.apDict);
-            file.Close();
+            using (System.IO.StreamWriter file = new System.IO.StreamWriter(this.path, false, new System.Text.UTF8Encoding(false)))
+            {
+                serializer.Serialize(file, this.apDict);
+            }
         }
 
         /// <summary>

@@ -186,7 +186,7 @@ namespace APManagerApplication
                     Action<SnmpVersionParameter> act = (snpmVersionParameter) =>
                     {
                         ApBase apBase = api.GetApBase(IPAddress.Parse(tm.IPAddressString), tm.MacAddressString, snpmVersionParameter);
-                        if (this.notify != null)
+                        if (this.notify != null && this.running)
                         {
                             this.notify.ApSearchFound(this.isSearchOneShot, apBase, snpmVersionParameter);
                         }
@@ -391,7 +391,15 @@ namespace APManagerApplication
                             break;
                         }
 
-                        Thread.Sleep(100);
+                        // Stop interrupts the sleep and clears running, so the loop ends and
+                        // ApSearchFinished is sent.
+                        try
+                        {
+                            Thread.Sleep(100);
+                        }
+                        catch (ThreadInterruptedException)
+                        {
+                        }
                     }
                     #endregion
                 }

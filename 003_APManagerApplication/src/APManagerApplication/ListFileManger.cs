@@ -93,16 +93,16 @@ namespace APManagerApplication
 
             lock (this.listLock)
             {
-                StreamWriter sw = new StreamWriter(path, false);
-                for (int i = 0; i < list.Length; i++)
+                using (StreamWriter sw = new StreamWriter(path, false))
                 {
-                    if (list[i].Length > 0)
+                    for (int i = 0; i < list.Length; i++)
                     {
-                        sw.WriteLine(list[i]);
+                        if (list[i].Length > 0)
+                        {
+                            sw.WriteLine(list[i]);
+                        }
                     }
                 }
-
-                sw.Close();
             }
         }
         

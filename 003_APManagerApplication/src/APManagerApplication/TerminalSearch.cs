@@ -72,8 +72,8 @@ namespace APManagerApplication
 
         private static int CompareIP(TerminalResults a, TerminalResults b)
         {
-            int ai = BitConverter.ToInt32(a.IpAddress.GetAddressBytes(), 0);
-            int bi = BitConverter.ToInt32(b.IpAddress.GetAddressBytes(), 0);
+            uint ai = (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(a.IpAddress.GetAddressBytes(), 0));
+            uint bi = (uint)IPAddress.NetworkToHostOrder(BitConverter.ToInt32(b.IpAddress.GetAddressBytes(), 0));
 
             return ai.CompareTo(bi);
         }
@@ -81,7 +81,8 @@ namespace APManagerApplication
 
         /// <summary>
         /// Runs on its own thread for one address. A failed ARP still records a result with
-        /// Detected false. The lock is needed because many threads add results at once.
+        /// Detected false. The lock is needed because many threads add results at once. A thread
+        /// that Stop interrupts ends without a result.
         /// </summary>
         private void SearchTerminalThread(Object target)
         {
@@ -92,9 +93,15 @@ namespace APManagerApplication
             result.IpAddress = (IPAddress)target;
             result.MacAddress = mac;
 
-            lock (this.resultLock)
+            try
             {
-                this.results.Add(result);
+                lock (this.resultLock)
+                {
+                    this.results.Add(result);
+                }
+            }
+            catch (ThreadInterruptedException)
+            {
             }
         }
 
@@ -151,6 +158,14 @@ namespace APManagerApplication
 
             IPAddress address = IPAddress.Parse(networkAddress);
 
+            // The threads of a stopped scan end before the list is reused.
+            for (int i = 0; this.searchers != null && i < this.searchers.Length; i++)
+            {
+                if (this.searchers[i] != null)
+                {
+                    this.searchers[i].Join();
+                }
+            }
             this.results.Clear();
             this.isStop = false;
             ips = address.GetAddressBytes() ;
@@ -177,8 +192,8 @@ namespace APManagerApplication
             {
                 byte[] ipsp = BitConverter.GetBytes(ip);
                 IPAddress searchAddress = new IPAddress(new byte[]{Convert.ToByte((ipsp[3] | (uint)(i / Math.Pow(2, 24)))),
-                                                                   Convert.ToByte((ipsp[2] | (uint)(i / Math.Pow(2, 16)))),
-                                                                   Convert.ToByte((ipsp[1] | (uint)(i / Math.Pow(2, 8)))),
+                                                                   Convert.ToByte((ipsp[2] | (uint)(i / Math.Pow(2, 16)) % 256)),
+                                                                   Convert.ToByte((ipsp[1] | (uint)(i / Math.Pow(2, 8)) % 256)),
                                                                    Convert.ToByte((ipsp[0] | (uint)(i % Math.Pow(2, 8))))});
 
                 this.searchers[i] = new Thread(this.SearchTerminalThread);
@@ -188,7 +203,7 @@ namespace APManagerApplication
                     Thread.Sleep(intervalDelay);
                 }
                 // After Stop, returns the still-empty list right away. Threads already started
-                // keep running.
+                // keep running, and the next Start waits for them.
                 if (this.isStop == true)
                 {
                     return result;

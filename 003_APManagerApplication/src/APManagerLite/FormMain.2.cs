@@ -40,20 +40,13 @@ namespace APManagerLite
             {
                 if (ListViewApAscending[col])
                 {
-                    if(IPAddressToUInt32(IPAddress.Parse(((ListViewItem)x).SubItems[col].Text)) <=
-                        IPAddressToUInt32(IPAddress.Parse(((ListViewItem)y).SubItems[col].Text)))
-                    {
-                        return -1;
-                    }
-                    else
-                    {
-                        return 1;
-                    }
+                    return IPAddressToUInt32(IPAddress.Parse(((ListViewItem)x).SubItems[col].Text)).CompareTo(
+                        IPAddressToUInt32(IPAddress.Parse(((ListViewItem)y).SubItems[col].Text)));
                 }
                 else
                 {
-                    return (IPAddressToUInt32(IPAddress.Parse(((ListViewItem)x).SubItems[col].Text)) >
-                        IPAddressToUInt32(IPAddress.Parse(((ListViewItem)y).SubItems[col].Text)) ? 1 : -1) * -1;
+                    return IPAddressToUInt32(IPAddress.Parse(((ListViewItem)x).SubItems[col].Text)).CompareTo(
+                        IPAddressToUInt32(IPAddress.Parse(((ListViewItem)y).SubItems[col].Text))) * -1;
                 }
             }
             else
