@@ -158,6 +158,10 @@ namespace APManager.Tests
                         Ui.Answering(() => box.ComboBox.SelectedIndex = 1, question => question.DialogResult = DialogResult.Yes);
                         Assert.Equal(1, box.SelectedIndex);
                         Assert.Equal("192.0.2.2", network.NetworkAddressPart);
+                        // The search runs again, on the new network.
+                        ApSearch search = Ui.Get<ApSearch>(form, "apSearch");
+                        Assert.Equal("192.0.2.2", Ui.Get<string>(search, "networkAddressPart"));
+                        Assert.True(search.isRunning());
 
                         Ip("-n apm addr add 192.0.2.3/24 dev apmbr");
                         Assert.Single(Ui.Answering(() => Ui.WaitFor(() => box.Items.Count == 3, 15), notice => notice.DialogResult = DialogResult.OK));

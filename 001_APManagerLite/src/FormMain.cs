@@ -127,6 +127,12 @@ namespace APManagerLite
 
             beforeNetworkSelectedIndex = toolStripCmbNwSelect.SelectedIndex;
             apNetwork.NetworkAddress = toolStripCmbNwSelect.SelectedItem.ToString();
+
+            // The search is started again on the new network.
+            apSearch.Stop(false);
+            apSearch.NetworkAddressMask = apNetwork.NetMask;
+            apSearch.NetworkAddressPart = apNetwork.NetworkAddressPart;
+            apSearch.Start(false, this);
        }
 
         private void toolStripMenuItemFileExit_Click(object sender, EventArgs e)
@@ -221,7 +227,10 @@ namespace APManagerLite
                 int column_ip = (int)ColumnAp.MacAddress;
                 int selectNo = listViewAp.SelectedItems[i].Index;
                 string macAddr = listViewAp.Items[selectNo].SubItems[column_ip].Text;
-                apDevices[i] = apList.Find(x => x.MacAddressString == macAddr);
+                lock (apList)
+                {
+                    apDevices[i] = apList.Find(x => x.MacAddressString == macAddr);
+                }
             }
 
             return apDevices;
@@ -479,8 +488,8 @@ namespace APManagerLite
             string mac = apBase.MacAddressString;
             ApDevice apDevice = new ApDevice(apBase);
 
-            // Captured before the status is set to ALIVE below. The INSERTLOG line is written only
-            // when that assignment changes the status, or on a one-shot run.
+            // The stored entry's status, when there is one, taken before it is replaced. The
+            // INSERTLOG line is written only when the status changes, or on a one-shot run.
             ApStatus before = apDevice.Status;
 
             //  データ更新
@@ -494,6 +503,7 @@ namespace APManagerLite
                 idx = apList.FindIndex(x => x.MacAddressString == apBase.MacAddressString);
                 if (idx >= 0)
                 {
+                    before = apList[idx].Status;
                     apList.RemoveAt(idx);
                 }
 

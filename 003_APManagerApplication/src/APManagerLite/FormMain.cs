@@ -119,9 +119,12 @@ namespace APManagerLite
                 // Rows can be filtered or sorted, so the row index says nothing about apList. The
                 // MAC text is used to find the device.
                 string macAddr = listViewAp.Items[index].SubItems[(int)ColumnAp.MacAddress].Text;
-                apDevices[i] = apList.Find(
-		                x => x.MacAddressString == macAddr
-                );
+                lock (apList)
+                {
+                    apDevices[i] = apList.Find(
+		                    x => x.MacAddressString == macAddr
+                    );
+                }
             }
 
             return apDevices;
@@ -321,9 +324,12 @@ namespace APManagerLite
                         return;
                     }
                     beforeNetworkSelectedIndex = toolStripCmbNwSelect.SelectedIndex;
-                    // This does not restart the search. The new network takes effect only where
-                    // NetMask and NetworkAddressPart are next copied into apSearch before a Start.
+                    // The search is started again on the new network.
                     apNetwork.NetworkAddress = toolStripCmbNwSelect.SelectedItem.ToString();
+                    apSearch.Stop(false);
+                    apSearch.NetworkAddressMask = apNetwork.NetMask;
+                    apSearch.NetworkAddressPart = apNetwork.NetworkAddressPart;
+                    apSearch.Start(false, this);
                 }
             }
         }
@@ -539,8 +545,8 @@ namespace APManagerLite
         {
             string macAddrString = apBase.MacAddressString;
             ApDevice apDevice = new ApDevice(apBase);
-            // The status is captured before UpdateApItem and the ALIVE assignment, so the check
-            // below can tell whether this callback changed it.
+            // The status of the stored entry, when there is one, is taken before it is replaced,
+            // so the check below can tell whether this callback changed it.
             ApStatus apStatus = apDevice.Status;
             lock (apList)
             {
@@ -553,6 +559,7 @@ namespace APManagerLite
                 // per MAC, and the newest is last.
                 if (index >= 0)
                 {
+                    apStatus = apList[index].Status;
                     apList.RemoveAt(index);
                 }
                 apList.Add(apDevice);
