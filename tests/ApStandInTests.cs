@@ -73,6 +73,14 @@ namespace APManager.Tests
         }
 
         [Fact]
+        public void AConfigurationWithoutSsidsGivesAnEmptySsidList()
+        {
+            ApItem ap = new ApItem(ApUnits.U1.ToString(), "00:90:fe:00:00:11", "ap-u1", ApBase.ApModel.BE187M, "WAB-BE187-M", "Ver2.0.1");
+            Mib.SytemexToApItem(new List<SnmpSharpNet.Vb>(), ref ap);
+            Assert.Empty(ap.SsidList);
+        }
+
+        [Fact]
         public void UpdateApItemFillsNameSsidsRadiosAndInterfaces()
         {
             ApItem ap = Read(ApUnits.U1);
@@ -146,10 +154,14 @@ namespace APManager.Tests
         [Fact]
         public void WirelessMacFilterEntriesAreAddedAndDeleted()
         {
-            string mac = NewMac();
+            string mac = NewMac(), second = NewMac();
             Assert.Equal(SNMP_RESULT.SUCCESS, api.addMacFilter(ApUnits.U2, mac, 2, new SnmpVersionParameter()));
+            // The next entry goes after the listed ones.
+            Assert.Equal(SNMP_RESULT.SUCCESS, api.addMacFilter(ApUnits.U2, second, 2, new SnmpVersionParameter()));
             Assert.Contains(mac, Read(ApUnits.U2).mac_filter);
+            Assert.Contains(second, Read(ApUnits.U2).mac_filter);
             Assert.Equal(SNMP_RESULT.SUCCESS, api.delMacFilter(ApUnits.U2, mac, 2, new SnmpVersionParameter()));
+            Assert.Equal(SNMP_RESULT.SUCCESS, api.delMacFilter(ApUnits.U2, second, 2, new SnmpVersionParameter()));
             Assert.DoesNotContain(mac, Read(ApUnits.U2).mac_filter);
         }
 
@@ -283,8 +295,9 @@ namespace APManager.Tests
         }
 
         [Fact]
-        public void AUnitThatDoesNotAnswerFailsTheRead()
+        public void AUnitThatDoesNotAnswerIsNotIdentifiedAndFailsTheRead()
         {
+            Assert.Null(api.GetApBase(ApUnits.Silent, "00:90:fe:00:00:19"));
             ApItem ap = new ApItem(ApUnits.Silent.ToString(), "00:90:fe:00:00:19", "", ApBase.ApModel.BE187M, "WAB-BE187-M", "Ver2.0.1");
             Assert.Throws<ApSytemexInterfaceException>(() => api.UpdateApItem(ap.IPAddressString, ap));
         }
@@ -342,11 +355,34 @@ namespace APManager.Tests
         }
 
         [Fact]
-        public void AV2cTrapReachesTheListener()
+        public void AV2cTrapReachesTheListenerAndOneWithoutCallbackQueuesIt()
         {
             TrapData data = Receive(ApUnits.U1, "-v 2c -c public", "0 1.3.6.1.6.3.1.1.5.3 1.3.6.1.2.1.2.2.1.1.3 i 3");
             Assert.Equal(TRAP_TYPE.LINK_DOWN, data.trapType);
             Assert.Equal(3, data.status);
+
+            TrapListener quiet = new TrapListener(null);
+            quiet.Start(Port);
+            try
+            {
+                // It keeps receiving after the first trap.
+                int queued = 0;
+                for (int i = 0; i < 8 && queued < 2; i++)
+                {
+                    ApUnits.SendTrap(ApUnits.U1, Port, "-v 2c -c public", "0 1.3.6.1.6.3.1.1.5.4 1.3.6.1.2.1.2.2.1.1.3 i 1");
+                    Thread.Sleep(500);
+                    while (quiet.GetData(ref data))
+                    {
+                        queued++;
+                    }
+                }
+                Assert.True(queued >= 2);
+                Assert.Equal(TRAP_TYPE.LINK_UP, data.trapType);
+            }
+            finally
+            {
+                quiet.Stop();
+            }
         }
 
         [Fact]

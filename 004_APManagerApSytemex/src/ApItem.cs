@@ -4152,7 +4152,7 @@ namespace APManagerApSytemex
             List<string> ret = new List<string>();
             foreach (SsidItem ssidItem in SsidList)
             {
-                if (ssidItem.freq == frequency)
+                if (ssidItem != null && ssidItem.freq == frequency)
                 {
                     ret.Add(ssidItem.Ssid);
                 }

@@ -833,9 +833,9 @@ namespace APManagerApSytemex
         {
             List<SnmpData> list = new List<SnmpData>();
 
-            string getMacFilterOid = GetAddMacFilterOid(filterNumber);
-            // The existing entries are listed from the add column, not the get column. Empty
-            // entries are dropped (nullExcept), so only filled slots count.
+            string getMacFilterOid = GetGetMacFilterOid(filterNumber);
+            // The existing entries are listed from the get column. Empty entries are dropped
+            // (nullExcept), so only filled slots count.
             getSnmpOid(agent_addr, getMacFilterOid, list, sp, true);
             foreach (SnmpData data in list)
             {
@@ -4116,7 +4116,16 @@ namespace APManagerApSytemex
                     tp_pdu.Reset();
                 }
                 tp_pdu.VbList.Add(data.oid);
-                SnmpV1Packet result = (SnmpV1Packet)target.Request(tp_pdu, param);
+                SnmpV1Packet result = null;
+                try
+                {
+                    result = (SnmpV1Packet)target.Request(tp_pdu, param);
+                }
+                catch (Exception ex)
+                {
+                    // No answer within the timeout, or one that cannot be decoded: no response.
+                    Console.WriteLine(string.Format("Request failed with exception: {0}", ex.Message));
+                }
                 tp_pdu = null;
                 if (result != null)
                 {
@@ -4167,11 +4176,12 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                // Discovery needs a target with default settings. It is then replaced by one with
-                // the real port and timeout.
-                UdpTarget target = new UdpTarget(data.agent_ip);
+                // Discovery runs on a target of its own on the same port, which is then closed and
+                // replaced by the one for the request.
+                UdpTarget target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, SNMP_GET_TIMEOUT, 1);
                 target.Discovery(param);
                 Snmp.SetSecretParameter(sp, ref param);
+                target.Close();
                 target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, SNMP_GET_TIMEOUT, 1);
                 if (tp_pdu == null)
                 {
@@ -4182,7 +4192,15 @@ namespace APManagerApSytemex
                     tp_pdu.Reset();
                 }
                 tp_pdu.VbList.Add(data.oid);
-                SnmpV3Packet result = (SnmpV3Packet)target.Request(tp_pdu, param);
+                SnmpV3Packet result = null;
+                try
+                {
+                    result = (SnmpV3Packet)target.Request(tp_pdu, param);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(string.Format("Request failed with exception: {0}", ex.Message));
+                }
 
                 if (result != null)
                 {
@@ -4226,6 +4244,9 @@ namespace APManagerApSytemex
                         else
                         {
                             Console.WriteLine("Report Response ... Version Error {0}", data.agent_ip.ToString());
+                            data.result = SNMP_RESULT.ERROR;
+                            data.err = "Report Response ... Version Error";
+                            target.Close();
                             return SNMP_RESULT.ERROR;
                         }
                     }
@@ -4332,9 +4353,10 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                UdpTarget target = new UdpTarget(agent_ip);
+                UdpTarget target = new UdpTarget(agent_ip, Snmp.Instance.Port, SNMP_SET_TIMEOUT, 1);
                 target.Discovery(param);
                 Snmp.SetSecretParameter(sp, ref param);
+                target.Close();
                 target = new UdpTarget(agent_ip, Snmp.Instance.Port, SNMP_SET_TIMEOUT, 10);
                 if (tp_pdu == null)
                 {
@@ -4504,11 +4526,12 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                UdpTarget target = new UdpTarget(data.agent_ip);
+                UdpTarget target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, SNMP_SET_TIMEOUT, 1);
                 target.Discovery(param);
 
                 Snmp.SetSecretParameter(sp, ref param);
 
+                target.Close();
                 target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, SNMP_SET_TIMEOUT, 5);
                 // SNMP packet
                 if (tp_pdu == null)
@@ -4685,11 +4708,12 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                UdpTarget target = new UdpTarget(data.agent_ip);
+                UdpTarget target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, timeout * 1000, 1);
                 target.Discovery(param);
 
                 Snmp.SetSecretParameter(sp, ref param);
 
+                target.Close();
                 target = new UdpTarget(data.agent_ip, Snmp.Instance.Port, timeout * 1000, 5);
                 // SNMP packet
                 if (tp_pdu == null)
@@ -4864,11 +4888,12 @@ namespace APManagerApSytemex
             {
                 IpAddress agent_ip = new IpAddress(agent_addr);
                 SecureAgentParameters param = new SecureAgentParameters();
-                UdpTarget target = new UdpTarget((IPAddress)agent_ip);
+                UdpTarget target = new UdpTarget((IPAddress)agent_ip, Snmp.Instance.Port, SNMP_GET_TIMEOUT, 1);
                 target.Discovery(param);
 
                 Snmp.SetSecretParameter(sp, ref param);
 
+                target.Close();
                 target = new UdpTarget((IPAddress)agent_ip, Snmp.Instance.Port, SNMP_GET_TIMEOUT, 1);
                 Oid startOidParam = new Oid(startOid);
                 Oid runOid = (Oid)startOidParam.Clone();

@@ -930,9 +930,12 @@ namespace APManagerApSytemex
             if (idx5 != -1)
             {
                 info[0].freq = SsidItem.Frequency.FREQUENCY_5;
-                info[1].freq = SsidItem.Frequency.FREQUENCY_2;
+                if (info.Length > 1)
+                {
+                    info[1].freq = SsidItem.Frequency.FREQUENCY_2;
+                }
             }
-            else
+            else if (info.Length > 0)
             {
                 info[0].freq = SsidItem.Frequency.FREQUENCY_2;
             }
@@ -1036,8 +1039,7 @@ namespace APManagerApSytemex
                         try
                         {
                             SsidItem.Frequency fq;
-                            int indexOid = alMac.FindIndex(x => x.Value.ToString().CompareTo(stas[i].MacAddressString) == 0);
-                            int p = Convert.ToInt32(alBand[indexOid].Value.ToString());
+                            int p = Convert.ToInt32(alBand[i].Value.ToString());
                             if (p == 2)
                             {
                                 fq = SsidItem.Frequency.FREQUENCY_2;
@@ -1849,7 +1851,7 @@ namespace APManagerApSytemex
                         }
                         else
                         {
-                            ap.GuestNetworkProps.SmtpServerPort = 487;
+                            ap.GuestNetworkProps.SmtpServerPort = 587;
                         }
 
                         if (ap.IsGNWDomainNameSupport)

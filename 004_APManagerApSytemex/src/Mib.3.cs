@@ -50,9 +50,17 @@ namespace APManagerApSytemex
                 else
                 {
                     stationItems[index].ConnectionTime = ConvetToTimeSpan(connectionTimeVbs[index].Value.ToString());
-                    // Convert.ToDateTime is not guarded here. A timestamp it cannot parse throws
-                    // out of this method and leaves the station lists half filled.
-                    stationItems[index].ConnectionStartDate = Convert.ToDateTime(connectionStartVbs[index].Value.ToString());
+                    // A timestamp Convert.ToDateTime cannot parse gives the current time, as in
+                    // the full read.
+                    try
+                    {
+                        stationItems[index].ConnectionStartDate = Convert.ToDateTime(connectionStartVbs[index].Value.ToString());
+                    }
+                    catch (FormatException ex)
+                    {
+                        stationItems[index].ConnectionStartDate = DateTime.Now;
+                        Console.WriteLine(ex.Message + ":" + ap.IPAddressString + ":" + connectionStartVbs[index].Value.ToString());
+                    }
                 }
 
                 // The IP column is only read from AFTER_PHASE2 firmware on. Earlier firmware shows
@@ -78,13 +86,11 @@ namespace APManagerApSytemex
                     {
 
                         SsidItem.Frequency freq;
-                        // The band is looked up by the client's MAC rather than by position. When
-                        // the same MAC appears more than once, the first row's band is used.
-                        int foundIndex = macAddressVbs.FindIndex(x => x.Value.ToString().CompareTo(stationItems[index].MacAddressString) == 0);
+                        // The band is read at the client's position, as the other columns are.
                         // Only the band codes 2, 5 and 6 are recognised. Any other code skips the
                         // client. A non-numeric code raises FormatException, which the catch below
                         // swallows so the remaining clients are still processed.
-                        int freqencyType = Convert.ToInt32(frequencyVbs[foundIndex].Value.ToString());
+                        int freqencyType = Convert.ToInt32(frequencyVbs[index].Value.ToString());
                         if (freqencyType == 2)
                         {
                             freq = SsidItem.Frequency.FREQUENCY_2;

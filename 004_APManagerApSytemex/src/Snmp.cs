@@ -115,13 +115,13 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip))
+                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip,Instance.Port,timeout,retry))
                 {
                     // Set SNMPv3 security parameters
                     target.Discovery(param);
                     SetSecretParameter(sp,ref param);
                     // Create Request Pdu
-                    using (UdpTarget target2 = new UdpTarget((System.Net.IPAddress)ip,Instance.Port,timeout,1))
+                    using (UdpTarget target2 = new UdpTarget((System.Net.IPAddress)ip,Instance.Port,timeout,retry))
                     {
                         Pdu pdu = new Pdu(PduType.Get);
                         pdu.VbList.Add(oid);
@@ -238,10 +238,10 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                // This target uses the library's default port and settings, only to run discovery.
-                // The engine values discovery fills into param are reused by every request made
-                // through the later targets on the configured port.
-                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip))
+                // This target, on the configured port, only runs discovery. The engine values
+                // discovery fills into param are reused by every request made through the later
+                // targets.
+                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip, Instance.Port, timeout, 1))
                 {
                     // Discovery runs before the secrets are applied, so the discovery request goes
                     // out without the user's authentication or privacy settings.
@@ -390,7 +390,7 @@ namespace APManagerApSytemex
             else
             {
                 SecureAgentParameters param = new SecureAgentParameters();
-                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip))
+                using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip, Instance.Port, timeout, 1))
                 {
                     target.Discovery(param);
                     SetSecretParameter(sp, ref param);

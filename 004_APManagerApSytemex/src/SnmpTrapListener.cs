@@ -315,8 +315,12 @@ namespace APManagerApSytemex
                                     buffer.Enqueue(trap);
                                 }
                                 // Called outside the lock so the listener can call GetData from
-                                // within the callback.
-                                notify.TrapReceiveComplete();
+                                // within the callback. Without a listener the trap only waits in
+                                // the queue.
+                                if (notify != null)
+                                {
+                                    notify.TrapReceiveComplete();
+                                }
                             }
                         }
                     }

@@ -7,7 +7,7 @@
 # Data lines:  OID TYPE VALUE    TYPE as in snmpd's pass protocol: integer, string, octet (hex
 #                                bytes "00 90 fe"), ipaddress, counter, gauge, timeticks, objectid
 #              maclist PREFIX    a MAC list group: PREFIX.1.R lists the entries, a string set on
-#                                PREFIX.2.R adds one (shown at PREFIX.1.R and PREFIX.2.R),
+#                                PREFIX.2.R (a write-only column) adds one at PREFIX.1.R,
 #                                integer 1 on PREFIX.3.R deletes it, integer 1 on PREFIX.4.S
 #                                deletes every entry under PREFIX.1.S (S = 0: the plain list
 #                                PREFIX.1.N).
@@ -56,13 +56,6 @@ def maclist(k):
         if len(k) > len(p) + 1 and k[:len(p)] == p:
             return p, k[len(p)]
     return None, None
-
-
-# the add column shows the same entries as the list column
-for o in list(values):
-    p, op = maclist(o)
-    if op in (1, 2):
-        values[p + (3 - op,) + o[len(p) + 1:]] = values[o]
 
 
 EMPTY = {'integer': '0', 'ipaddress': '0.0.0.0'}
@@ -124,15 +117,13 @@ def set_(k, typ, value):
     rest = k[len(p) + 1:] if p else ()
     if op == 2:
         values[p + (1,) + rest] = (typ, value)
-        values[k] = (typ, value)
     elif op in (3, 4) and value != '1':
         pass
     elif op == 3:
         values.pop(p + (1,) + rest, None)
-        values.pop(p + (2,) + rest, None)
     elif op == 4:
         for o in list(values):
-            if len(o) > len(p) + 1 and o[:len(p)] == p and o[len(p)] in (1, 2):
+            if len(o) > len(p) + 1 and o[:len(p)] == p and o[len(p)] == 1:
                 tail = o[len(p) + 1:]
                 if tail[:len(rest)] == rest or (rest == (0,) and len(tail) == 1):
                     del values[o]
