@@ -217,6 +217,10 @@ namespace APManagerAuthentication
             {
                 return new VersionFile();
             }
+            finally
+            {
+                webClient.Dispose();
+            }
         }
 
         [XmlRoot("xml")]
