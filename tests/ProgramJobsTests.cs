@@ -167,6 +167,15 @@ namespace APManager.Tests
                         Assert.Single(Ui.Answering(() => Ui.WaitFor(() => box.Items.Count == 3, 15), notice => notice.DialogResult = DialogResult.OK));
                         Assert.Equal("192.0.2.2/24", box.SelectedItem);
                         Assert.Equal("192.0.2.2", network.NetworkAddressPart);
+
+                        // When the chosen network is gone, the box and the network fall back to
+                        // the first one, and the one-shot search sweeps it.
+                        Ip("-n apm addr del 192.0.2.2/24 dev apmbr");
+                        Assert.Single(Ui.Answering(() => Ui.WaitFor(() => box.Items.Count == 2, 15), notice => notice.DialogResult = DialogResult.OK));
+                        Assert.Equal("192.0.2.1/24", box.SelectedItem);
+                        Assert.Equal("192.0.2.1", network.NetworkAddressPart);
+                        Ui.Get<ToolStripButton>(form, "toolStripButtonApSearchOneShotStart").PerformClick();
+                        Assert.Equal("192.0.2.1", Ui.Get<string>(search, "networkAddressPart"));
                         form.Close();
                     }
                 });

@@ -245,6 +245,10 @@ namespace APManagerLite
             {
                 foreach (ApDevice apDevice in apDevices)
                 {
+                    if (apDevice == null)
+                    {
+                        continue;
+                    }
                     string ipAddress = apDevice.IPAddressString;
                     System.Diagnostics.Process.Start(
                         (webProtocolIndex == 0 ? "http" : "https") +
@@ -600,6 +604,10 @@ namespace APManagerLite
             {
                 foreach (ApDevice apDevice in apDevices)
                 {
+                    if (apDevice == null)
+                    {
+                        continue;
+                    }
                     string ipAddress = apDevice.IPAddressString;
                     System.Diagnostics.Process.Start(
                         (webProtocolIndex == 0 ? "http" : "https") +

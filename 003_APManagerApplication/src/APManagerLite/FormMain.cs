@@ -425,6 +425,10 @@ namespace APManagerLite
             {
                 foreach (ApDevice apDevice in apDevices)
                 {
+                    if (apDevice == null)
+                    {
+                        continue;
+                    }
                     string ipAddress = apDevice.IPAddressString;
                     // Index 0 opens http, any other value opens https. One browser launch is made
                     // per selected AP.
@@ -531,6 +535,10 @@ namespace APManagerLite
             {
                 foreach (ApDevice apDevice in apDevices)
                 {
+                    if (apDevice == null)
+                    {
+                        continue;
+                    }
                     string ipAddress = apDevice.IPAddressString;
                     Process.Start((webProtocolIndex == 0 ? "http" : "https") + "://" + ipAddress + "/");
                 }
@@ -655,8 +663,9 @@ namespace APManagerLite
                         netAddress = new string[0];
                     }
                     string selText = (string)toolStripCmbNwSelect.SelectedItem;
-                    // This suppresses the change prompt while the list is rebuilt.
-                    // apNetwork.NetworkAddress is left as it was.
+                    // This suppresses the change prompt while the list is rebuilt. apNetwork is not
+                    // set here: InitializeNetworkAddress has moved it to the first network, the
+                    // one selected below, if the chosen one is gone.
                     formLoading = true;
                     toolStripCmbNwSelect.Items.Clear();
                     toolStripCmbNwSelect.Items.AddRange(netAddress);
