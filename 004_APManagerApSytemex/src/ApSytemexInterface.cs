@@ -36,7 +36,7 @@ namespace APManagerApSytemex
         }
 
         /// <summary>
-        /// The packet, client and SSID pollers use this in place of the AP's own parameters
+        /// The packet and client pollers use this in place of the AP's own parameters
         /// whenever the AP is not on V1/V2c.
         /// </summary>
         private SnmpVersionParameter v3Sp = new SnmpVersionParameter();
@@ -142,11 +142,11 @@ namespace APManagerApSytemex
             }
 
             string name = dataList[0].str;
-            string ModelVer = dataList[1].str;
+            string modelVer = dataList[1].str;
             // At least three words are required, so the model token used below is always
-            // ModelVes[1]. Example: "X S600 Ver1.0" gives model token "S600".
-            string[] ModelVes = ModelVer.Split(' ');
-            if (ModelVes.Length < 3)
+            // modelVerWords[1]. Example: "X S600 Ver1.0" gives model token "S600".
+            string[] modelVerWords = modelVer.Split(' ');
+            if (modelVerWords.Length < 3)
             {
                 throw new ApSytemexInterfaceException("製品モデル・バージョン文字列が正しくありません。");
             }
@@ -157,90 +157,90 @@ namespace APManagerApSytemex
             // and S1167-PS must be tested before plain S1167, and S300P and S300IW before S300.
             // Otherwise the shorter match wins. A string that matches none of them stays
             // NotSupport.
-            if (ModelVer.Contains("S1167P"))
+            if (modelVer.Contains("S1167P"))
             {
                 model = ApBase.ApModel.S1167P;
             }
-            else if (ModelVer.Contains("S1167IW"))
+            else if (modelVer.Contains("S1167IW"))
             {
                 model = ApBase.ApModel.S1167IW;
             }
-            else if (ModelVer.Contains("S1167-PS"))
+            else if (modelVer.Contains("S1167-PS"))
             {
                 model = ApBase.ApModel.S1167;
             }
-            else if (ModelVer.Contains("S1167"))
+            else if (modelVer.Contains("S1167"))
             {
                 model = ApBase.ApModel.S1167NonePS;
             }
-            else if (ModelVer.Contains("S600"))
+            else if (modelVer.Contains("S600"))
             {
                 model = ApBase.ApModel.S600;
             }
-            else if (ModelVer.Contains("S300P"))
+            else if (modelVer.Contains("S300P"))
             {
                 model = ApBase.ApModel.S300P;
             }
-            else if (ModelVer.Contains("S300IW"))
+            else if (modelVer.Contains("S300IW"))
             {
                 model = ApBase.ApModel.S300IW;
             }
-            else if (ModelVer.Contains("S733IW"))
+            else if (modelVer.Contains("S733IW"))
             {
                 model = ApBase.ApModel.S733IW;
             }
-            else if (ModelVer.Contains("S300"))
+            else if (modelVer.Contains("S300"))
             {
                 model = ApBase.ApModel.S300;
             }
-            else if (ModelVer.Contains("WRH-583"))
+            else if (modelVer.Contains("WRH-583"))
             {
                 model = ApBase.ApModel.WRH583xx2;
             }
-            else if (ModelVer.Contains("I1750"))
+            else if (modelVer.Contains("I1750"))
             {
                 model = ApBase.ApModel.L1750;
             }
-            else if (ModelVer.Contains("M2133"))
+            else if (modelVer.Contains("M2133"))
             {
                 model = ApBase.ApModel.M2133;
             }
-            else if (ModelVer.Contains("S733MI"))
+            else if (modelVer.Contains("S733MI"))
             {
                 model = ApBase.ApModel.S733MI;
             }
-            else if (ModelVer.Contains("S1775"))
+            else if (modelVer.Contains("S1775"))
             {
                 model = ApBase.ApModel.S1775;
             }
-            else if (ModelVer.Contains("M1775"))
+            else if (modelVer.Contains("M1775"))
             {
                 model = ApBase.ApModel.M1775;
             }
-            else if (ModelVer.Contains("BE187-M"))
+            else if (modelVer.Contains("BE187-M"))
             {
                 model = ApBase.ApModel.BE187M;
             }
-            else if (ModelVer.Contains("BE72-M"))
+            else if (modelVer.Contains("BE72-M"))
             {
                 model = ApBase.ApModel.BE72M;
             }
-            else if (ModelVer.Contains("BE36-M"))
+            else if (modelVer.Contains("BE36-M"))
             {
                 model = ApBase.ApModel.BE36M;
             }
-            else if (ModelVer.Contains("BE36-S"))
+            else if (modelVer.Contains("BE36-S"))
             {
                 model = ApBase.ApModel.BE36S;
             }
 
             // The version is everything from the first "Ver" to the end, so "X S600 Ver1.0" gives
             // "Ver1.0". With no "Ver" present, IndexOf returns -1 and Substring throws.
-            int verIndex = ModelVer.IndexOf("Ver");
-            string version = ModelVer.Substring(verIndex, ModelVer.Length - verIndex);
+            int verIndex = modelVer.IndexOf("Ver");
+            string version = modelVer.Substring(verIndex, modelVer.Length - verIndex);
 
             return new ApBase(agent_addr.ToString(), macAddress,
-                        name, model, (ModelVes.Length == 2) ? ModelVes[0] : ModelVes[1], version, manual);
+                        name, model, (modelVerWords.Length == 2) ? modelVerWords[0] : modelVerWords[1], version, manual);
 
             #endregion
         }
@@ -842,8 +842,8 @@ namespace APManagerApSytemex
                 // 対象OIDのすべてと比較
                 if (data != null)
                 {
-                    // Exact, case-sensitive ordinal comparison. The same MAC in a different case
-                    // or separator counts as new.
+                    // Case-sensitive comparison in the current culture. The same MAC in a
+                    // different case or separator counts as new.
                     if (data.str.CompareTo(mac_addr) == 0)
                     {
                         return SNMP_RESULT.SUCCESS;
@@ -1139,16 +1139,16 @@ namespace APManagerApSytemex
                 {
                     return SNMP_RESULT.ERROR;
                 }
-                int num = setSnmpInteger(agent_addr, SytemexOid.NTPSERVER_ENABLE, 1, sp);
-                if (num > 0)
+                int result = setSnmpInteger(agent_addr, SytemexOid.NTPSERVER_ENABLE, 1, sp);
+                if (result > 0)
                 {
                     return SNMP_RESULT.SUCCESS;
                 }
             }
             else
             {
-                int num = setSnmpInteger(agent_addr, SytemexOid.NTPSERVER_ENABLE, 2, sp);
-                if (num > 0)
+                int result = setSnmpInteger(agent_addr, SytemexOid.NTPSERVER_ENABLE, 2, sp);
+                if (result > 0)
                 {
                     return SNMP_RESULT.SUCCESS;
                 }
@@ -1184,18 +1184,18 @@ namespace APManagerApSytemex
                     return SNMP_RESULT.ERROR;
                 }
             }
-            int num = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_AUTHPORT + index, primary.AuthPort, targetAp.SnmpVersion);
-            if (num <= 0)
+            int authPortResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_AUTHPORT + index, primary.AuthPort, targetAp.SnmpVersion);
+            if (authPortResult <= 0)
             {
                 return SNMP_RESULT.ERROR;
             }
-            string ret0 = setSnmpString(agent_addr, SytemexOid.RADIUS_PRIMARY_SHAREDSECRET + index, primary.SharedSecret, targetAp.SnmpVersion);
-            if (ret0 == null)
+            string sharedSecretResult = setSnmpString(agent_addr, SytemexOid.RADIUS_PRIMARY_SHAREDSECRET + index, primary.SharedSecret, targetAp.SnmpVersion);
+            if (sharedSecretResult == null)
             {
                 return SNMP_RESULT.ERROR;
             }
-            int num5 = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_SESSIONTIMEOUT + index, primary.SessionTimeout, targetAp.SnmpVersion);
-            if (num5 <= 0)
+            int sessionTimeoutResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_SESSIONTIMEOUT + index, primary.SessionTimeout, targetAp.SnmpVersion);
+            if (sessionTimeoutResult <= 0)
             {
                 return SNMP_RESULT.ERROR;
             }
@@ -1212,13 +1212,13 @@ namespace APManagerApSytemex
                 {
                     onoff = 2;
                 }
-                int count = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_ACCOUNTING + index, onoff, targetAp.SnmpVersion);
-                if (count <= 0)
+                int accountingResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_ACCOUNTING + index, onoff, targetAp.SnmpVersion);
+                if (accountingResult <= 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
-                int mcount = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_ACCOUNTINGPORT + index, primary.ManagementPort, targetAp.SnmpVersion);
-                if (mcount <= 0)
+                int accountingPortResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_PRIMARY_ACCOUNTINGPORT + index, primary.ManagementPort, targetAp.SnmpVersion);
+                if (accountingPortResult <= 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
@@ -1240,18 +1240,18 @@ namespace APManagerApSytemex
                     return SNMP_RESULT.ERROR;
                 }
             }
-            int num2 = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_AUTHPORT + index, secondary.AuthPort, targetAp.SnmpVersion);
-            if (num2 <= 0)
+            int secondaryAuthPortResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_AUTHPORT + index, secondary.AuthPort, targetAp.SnmpVersion);
+            if (secondaryAuthPortResult <= 0)
             {
                 return SNMP_RESULT.ERROR;
             }
-            string ret2 = setSnmpString(agent_addr, SytemexOid.RADIUS_SECONDARY_SHAREDSECRET + index, secondary.SharedSecret, targetAp.SnmpVersion);
-            if (ret2 == null)
+            string secondarySharedSecretResult = setSnmpString(agent_addr, SytemexOid.RADIUS_SECONDARY_SHAREDSECRET + index, secondary.SharedSecret, targetAp.SnmpVersion);
+            if (secondarySharedSecretResult == null)
             {
                 return SNMP_RESULT.ERROR;
             }
-            int num6 = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_SESSIONTIMEOUT + index, secondary.SessionTimeout, targetAp.SnmpVersion);
-            if (num6 <= 0)
+            int secondarySessionTimeoutResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_SESSIONTIMEOUT + index, secondary.SessionTimeout, targetAp.SnmpVersion);
+            if (secondarySessionTimeoutResult <= 0)
             {
                 return SNMP_RESULT.ERROR;
             }
@@ -1266,13 +1266,13 @@ namespace APManagerApSytemex
                 {
                     onoff = 2;
                 }
-                int count = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_ACCOUNTING + index, onoff, targetAp.SnmpVersion);
-                if (count <= 0)
+                int accountingResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_ACCOUNTING + index, onoff, targetAp.SnmpVersion);
+                if (accountingResult <= 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
-                int mcount = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_ACCOUNTINGPORT + index, secondary.ManagementPort, targetAp.SnmpVersion);
-                if (mcount <= 0)
+                int accountingPortResult = setSnmpInteger(agent_addr, SytemexOid.RADIUS_SECONDARY_ACCOUNTINGPORT + index, secondary.ManagementPort, targetAp.SnmpVersion);
+                if (accountingPortResult <= 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
@@ -1288,7 +1288,7 @@ namespace APManagerApSytemex
         public SNMP_RESULT setRadiusServer(IPAddress agent_addr, ApItem.RadiusServerProperties[] radius,
             ApItem targetAp)
         {
-            if (radius.Length != 8)
+            if (radius.Length != (int)ApItem.RadiusServerPropertyType.Max)
             {
                 return SNMP_RESULT.ERROR;
             }
@@ -1510,10 +1510,10 @@ namespace APManagerApSytemex
                 }
 
 
-                // PortType 0 means no restriction was chosen, and nothing is written. Per-port
+                // PortType Undefined means nothing was chosen, and nothing is written. Per-port
                 // entries are sent only for WebMailOnly, as 1 = allowed and 2 = blocked, under
                 // EDITPORTS + port + ".0".
-                if (apItem.IsPortsRestrictionSupport && (int)guest.availablePort.PortType != 0)
+                if (apItem.IsPortsRestrictionSupport && guest.availablePort.PortType != ApItem.AvailablePortType.Undefined)
                 {
                     if (setSnmpInteger(agent_addr, SytemexOid.GUESTWIFI_AVAILABLEPORTS, (int)guest.availablePort.PortType, sp) <= 0)
                     {
@@ -1673,7 +1673,7 @@ namespace APManagerApSytemex
             }
 
             // The gateway is written when the address is static, or when its own allocation is not
-            // AUTO. An empty string skips it.
+            // DHCP. An empty string skips it.
             if (configuration == 2 || targetAp.DefaultGatewayAllocation != ApItem.DefaultGWDnsServerIP.DHCP)
             {
                 if (targetAp.DefaultGatewayString != "")
@@ -1736,8 +1736,7 @@ namespace APManagerApSytemex
         // AP再起動
         public SNMP_RESULT setApReboot(IPAddress agent_addr, SnmpVersionParameter sp)
         {
-            int result = 0;
-            result = setSnmpInteger(agent_addr, SytemexOid.OID_REBOOT, 1, sp);
+            int result = setSnmpInteger(agent_addr, SytemexOid.OID_REBOOT, 1, sp);
             if (result > 0)
             {
                 return SNMP_RESULT.SUCCESS;
@@ -2413,8 +2412,8 @@ namespace APManagerApSytemex
                 // Zero means not set, and it is not sent.
                 if ((int)item.separater > 0)
                 {
-                    int num = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMAITON_SEPARATOR + ifNumber.ToString(), (int)item.separater, sp);
-                    if (num < 0)
+                    int separatorResult = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMAITON_SEPARATOR + ifNumber.ToString(), (int)item.separater, sp);
+                    if (separatorResult < 0)
                     {
                         return SNMP_RESULT.ERROR;
                     }
@@ -2424,8 +2423,8 @@ namespace APManagerApSytemex
             {
                 if (item.loadBalancing > 0)
                 {
-                    int num = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMATION_LOADBALANCING + ifNumber.ToString(), item.loadBalancing, sp);
-                    if (num < 0)
+                    int loadBalancingResult = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMATION_LOADBALANCING + ifNumber.ToString(), item.loadBalancing, sp);
+                    if (loadBalancingResult < 0)
                     {
                         return SNMP_RESULT.ERROR;
                     }
@@ -2441,8 +2440,8 @@ namespace APManagerApSytemex
                 {
                     if (item.macAddressFilter > 0)
                     {
-                        int num = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMATION_MACADDRESSFILTER + ifNumber.ToString(), item.macAddressFilter, sp);
-                        if (num < 0)
+                        int macFilterResult = setSnmpInteger(agent_addr, SytemexOid.SSIDINFORMATION_MACADDRESSFILTER + ifNumber.ToString(), item.macAddressFilter, sp);
+                        if (macFilterResult < 0)
                         {
                             return SNMP_RESULT.ERROR;
                         }
@@ -2474,8 +2473,8 @@ namespace APManagerApSytemex
                 }
                 // The count is written after the items. If an item fails, the count is not
                 // changed.
-                int num = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".4", list.Count, sp);
-                if (num < 0)
+                int countResult = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".4", list.Count, sp);
+                if (countResult < 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
@@ -2493,8 +2492,8 @@ namespace APManagerApSytemex
                         return SNMP_RESULT.ERROR;
                     }
                 }
-                int num = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".3", list.Count, sp);
-                if (num < 0)
+                int countResult = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".3", list.Count, sp);
+                if (countResult < 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
@@ -2511,8 +2510,8 @@ namespace APManagerApSytemex
                         return SNMP_RESULT.ERROR;
                     }
                 }
-                int num = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".2", list.Count, sp);
-                if (num < 0)
+                int countResult = setSnmpInteger(agent_addr, SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED + ".2", list.Count, sp);
+                if (countResult < 0)
                 {
                     return SNMP_RESULT.ERROR;
                 }
@@ -2585,8 +2584,8 @@ namespace APManagerApSytemex
             foreach (var v in prop.IfList)
             {
                 int mode = v.Mode + 1;
-                string num = "." + v.Number.ToString();
-                string modeOid = SytemexOid.VLAN_MODE + num;
+                string indexSuffix = "." + v.Number.ToString();
+                string modeOid = SytemexOid.VLAN_MODE + indexSuffix;
                 if (setSnmpInteger(agent_addr, modeOid, mode, sp) < 0)
                 {
                     return SNMP_RESULT.ERROR;
@@ -2594,7 +2593,7 @@ namespace APManagerApSytemex
                 // A VLAN ID is written only for MIB mode 1, which is Mode 0.
                 if (mode < 2)
                 {
-                    string vlanOid = SytemexOid.VLAN_ID + num;
+                    string vlanOid = SytemexOid.VLAN_ID + indexSuffix;
                     if (setSnmpInteger(agent_addr, vlanOid, v.Id, sp) < 0)
                     {
                         return SNMP_RESULT.ERROR;
@@ -2639,16 +2638,16 @@ namespace APManagerApSytemex
                             writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_PRESHEREDKEY, ap.SnmpVersion.PreSharedKey, targetAp.SnmpVersion);
                             break;
                         default:
-                            writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_ENC_TYPE, 0, targetAp.SnmpVersion);
+                            writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_ENC_TYPE, (int)SnmpVersionParameter.Encryption.NONE, targetAp.SnmpVersion);
                             break;
 
                     }
                 }
                 else
                 {
-                    // For V1/V2c, auth type 3 and encryption 0 are sent.
-                    writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_AUTH_TYPE, 3, targetAp.SnmpVersion);
-                    writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_ENC_TYPE, 0, targetAp.SnmpVersion);
+                    // For V1/V2c, no authentication and no encryption are sent.
+                    writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_AUTH_TYPE, (int)SnmpVersionParameter.Authentication.NONE, targetAp.SnmpVersion);
+                    writeSnmp(agent_addr, SytemexOid.SNMP_VERSION_ENC_TYPE, (int)SnmpVersionParameter.Encryption.NONE, targetAp.SnmpVersion);
 
                 }
                 // CAMEO devices need an apply write, and it comes after all values.
@@ -2673,16 +2672,15 @@ namespace APManagerApSytemex
         /// </summary>
         private void writeSnmp(IPAddress ip, string oid, int value, SnmpVersionParameter sp)
         {
-            int num = 0;
-            num = setSnmpInteger(ip, oid, value, sp);
-            if (num < 0)
+            int result = setSnmpInteger(ip, oid, value, sp);
+            if (result < 0)
             {
-                Console.WriteLine("Set Integer Error {0}: {1} {2}", oid, value, num);
+                Console.WriteLine("Set Integer Error {0}: {1} {2}", oid, value, result);
                 throw new SNMPWriteException(oid);
             }
             else
             {
-                Console.WriteLine("Set Integer {0}: {1} {2}", oid, value, num);
+                Console.WriteLine("Set Integer {0}: {1} {2}", oid, value, result);
             }
         }
         /// <summary>
@@ -2854,13 +2852,13 @@ namespace APManagerApSytemex
                     case RouterParameter.WANSetting.AccessType.IPv6Plus:
                         // The tunnel fields are indexed by the access type number. Example: type n
                         // writes WANCONFIG_IPV6_TUNNELBR_ADDRESS + n + ".0".
-                        int num = (int)wan.AccType;
+                        int accessTypeIndex = (int)wan.AccType;
                         writeSnmp(agent_addr, SytemexOid.WANCONFIG_ACCESS_TYPE, (int)wan.AccType, targetAp.SnmpVersion);
-                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_IPV6_TUNNELBR_ADDRESS + num.ToString() + ".0", wan.IPv6TunnelBRAddress, targetAp.SnmpVersion);
-                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_INTERFACE_ID + num.ToString() + ".0", wan.InterfaceID, targetAp.SnmpVersion);
-                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_ASSIGNED_IPV4_ADDRESS + num.ToString() + ".0", IPAddress.Parse(wan.AssignedIPv4Address), targetAp.SnmpVersion);
-                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_UPDATE_USERID + num.ToString() + ".0", wan.UpdateUserID, targetAp.SnmpVersion);
-                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_UPDATE_PASSWORD + num.ToString() + ".0", wan.UpdatePassword, targetAp.SnmpVersion);
+                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_IPV6_TUNNELBR_ADDRESS + accessTypeIndex.ToString() + ".0", wan.IPv6TunnelBRAddress, targetAp.SnmpVersion);
+                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_INTERFACE_ID + accessTypeIndex.ToString() + ".0", wan.InterfaceID, targetAp.SnmpVersion);
+                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_ASSIGNED_IPV4_ADDRESS + accessTypeIndex.ToString() + ".0", IPAddress.Parse(wan.AssignedIPv4Address), targetAp.SnmpVersion);
+                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_UPDATE_USERID + accessTypeIndex.ToString() + ".0", wan.UpdateUserID, targetAp.SnmpVersion);
+                        writeSnmp(agent_addr, SytemexOid.WANCONFIG_UPDATE_PASSWORD + accessTypeIndex.ToString() + ".0", wan.UpdatePassword, targetAp.SnmpVersion);
                         writeSnmp(agent_addr, SytemexOid.WANCONFIG_UPNP_ENABLE, Mib.FlagToMib(wan.UPNPEnable), targetAp.SnmpVersion);
                         writeSnmp(agent_addr, SytemexOid.WANCONFIG_PING_FROM_WAN, Mib.FlagToMib(wan.PingResponseFromWanEnable), targetAp.SnmpVersion);
                         if (targetAp.IsDNSRebindingProtectionSupport)
@@ -3171,12 +3169,12 @@ namespace APManagerApSytemex
                     {
                         writeSnmp(agent_addr, SytemexOid.FIXED_DHCP_DELETE + i.ToString(), 1, targetAp.SnmpVersion);
                     }
-                    int num = 1;
+                    int rowIndex = 1;
                     foreach (RouterParameter.FixedDhcpSetting.IPInformation item in dhcp.IpInformationList)
                     {
-                        string oid_ip = SytemexOid.FIXED_DHCP_IPADDRESS + num.ToString();
-                        string oid_mac = SytemexOid.FIXED_DHCP_MACADDRESS + num.ToString();
-                        string oid_comment = SytemexOid.FIXED_DHCP_COMMENT + num.ToString();
+                        string oid_ip = SytemexOid.FIXED_DHCP_IPADDRESS + rowIndex.ToString();
+                        string oid_mac = SytemexOid.FIXED_DHCP_MACADDRESS + rowIndex.ToString();
+                        string oid_comment = SytemexOid.FIXED_DHCP_COMMENT + rowIndex.ToString();
                         writeSnmp(agent_addr, oid_ip, IPAddress.Parse(item.IPAddress), targetAp.SnmpVersion);
                         writeSnmp(agent_addr, oid_mac, item.MacAddress, targetAp.SnmpVersion);
                         // An empty comment is skipped, so the device keeps the previous comment at
@@ -3185,7 +3183,7 @@ namespace APManagerApSytemex
                         {
                             writeSnmp(agent_addr, oid_comment, item.Comment, targetAp.SnmpVersion);
                         }
-                        num++;
+                        rowIndex++;
                     }
                 }
             }
@@ -3346,18 +3344,18 @@ namespace APManagerApSytemex
                             {
                                 writeSnmp(agent_addr, SytemexOid.QOS_DELETE + i.ToString(), 1, targetAp.SnmpVersion);
                             }
-                            int num = 1;
+                            int rowIndex = 1;
                             foreach (RouterParameter.QoSSetting.QoSItem item in qos.QoSList)
                             {
-                                string direction_oid = SytemexOid.QOS_DIRECTION + num.ToString();
-                                string limitation_oid = SytemexOid.QOS_LIMITATION + num.ToString();
-                                string bandWidth_oid = SytemexOid.QOS_BANDWIDTH + num.ToString();
-                                string ip_oid = SytemexOid.QOS_LOCALIP + num.ToString();
+                                string direction_oid = SytemexOid.QOS_DIRECTION + rowIndex.ToString();
+                                string limitation_oid = SytemexOid.QOS_LIMITATION + rowIndex.ToString();
+                                string bandWidth_oid = SytemexOid.QOS_BANDWIDTH + rowIndex.ToString();
+                                string ip_oid = SytemexOid.QOS_LOCALIP + rowIndex.ToString();
                                 writeSnmp(agent_addr, direction_oid, (int)item.DirectionType, targetAp.SnmpVersion);
                                 writeSnmp(agent_addr, limitation_oid, (int)item.LimitationType, targetAp.SnmpVersion);
                                 writeSnmp(agent_addr, bandWidth_oid, item.BandWidth, targetAp.SnmpVersion);
                                 writeSnmp(agent_addr, ip_oid, IPAddress.Parse(item.IPAddress), targetAp.SnmpVersion);
-                                num++;
+                                rowIndex++;
                             }
                         }
                     }
@@ -3426,13 +3424,13 @@ namespace APManagerApSytemex
                     {
                         writeSnmp(agent_addr, SytemexOid.PORT_FOWARD_DELETE + i.ToString(), 1, targetAp.SnmpVersion);
                     }
-                    int num = 1;
+                    int rowIndex = 1;
                     foreach (RouterParameter.PortFowardSetting.PortFowardingItem item in port.RuleList)
                     {
-                        string ip_oid = SytemexOid.PORT_FOWARD_LOCALIP + num.ToString();
-                        string type_oid = SytemexOid.PORT_FOWARD_TYPE + num.ToString();
-                        string port_oid = SytemexOid.PORT_FOWARD_PORT_NUMBER + num.ToString();
-                        string comment_oid = SytemexOid.PORT_FOWARD_COMMENT + num.ToString();
+                        string ip_oid = SytemexOid.PORT_FOWARD_LOCALIP + rowIndex.ToString();
+                        string type_oid = SytemexOid.PORT_FOWARD_TYPE + rowIndex.ToString();
+                        string port_oid = SytemexOid.PORT_FOWARD_PORT_NUMBER + rowIndex.ToString();
+                        string comment_oid = SytemexOid.PORT_FOWARD_COMMENT + rowIndex.ToString();
                         writeSnmp(agent_addr, ip_oid, IPAddress.Parse(item.IPAddress), targetAp.SnmpVersion);
                         writeSnmp(agent_addr, type_oid, (int)item.ProtcolType, targetAp.SnmpVersion);
                         writeSnmp(agent_addr, port_oid, item.PortNumber, targetAp.SnmpVersion);
@@ -3440,7 +3438,7 @@ namespace APManagerApSytemex
                         {
                             writeSnmp(agent_addr, comment_oid, item.Comment, targetAp.SnmpVersion);
                         }
-                        num++;
+                        rowIndex++;
                     }
                 }
             }
@@ -3559,17 +3557,17 @@ namespace APManagerApSytemex
                     {
                         writeSnmp(agent_addr, SytemexOid.REBOOT_SCHEDULE_DELETE + i.ToString(), 1, targetAp.SnmpVersion);
                     }
-                    int num = 1;
+                    int rowIndex = 1;
                     foreach (RebootScheduleParameter.SucheduledItem item in schedule.SucheduledItemList)
                     {
-                        string days_oid = SytemexOid.REBOOT_SCHEDULE_DAYS + num.ToString();
-                        string time_oid = SytemexOid.REBOOT_SCHEDULE_TIME + num.ToString();
+                        string days_oid = SytemexOid.REBOOT_SCHEDULE_DAYS + rowIndex.ToString();
+                        string time_oid = SytemexOid.REBOOT_SCHEDULE_TIME + rowIndex.ToString();
                         // The day mask is sent as an 8-character binary string. Example: 5 becomes
                         // "00000101".
                         string bits = Convert.ToString(item.DayOfWeek, 2).PadLeft(8, '0');
                         writeSnmp(agent_addr, days_oid, bits, targetAp.SnmpVersion);
                         writeSnmp(agent_addr, time_oid, item.RebootTime, targetAp.SnmpVersion);
-                        num++;
+                        rowIndex++;
                     }
                 }
             }
@@ -4799,7 +4797,7 @@ namespace APManagerApSytemex
                 AgentParameters param = new AgentParameters(new OctetString(this.getCommunityName));
                 param.Version = SnmpVersion.Ver2;
                 UdpTarget target = new UdpTarget((IPAddress)new IpAddress(agent_addr), Snmp.Instance.Port, SNMP_GET_TIMEOUT, 1);
-                Oid startOidParam = (Oid)new Oid(startOid);
+                Oid startOidParam = new Oid(startOid);
                 Oid runOid = (Oid)startOidParam.Clone();
                 if (pdu == null)
                 {
