@@ -121,12 +121,11 @@ namespace APManagerApSytemex
             /// </summary>
             public static string ToRebootTimeString(int index)
             {
-                int t = index * 30;
-                int t1 = t / 60;
-                int t2 = t % 60;
+                int totalMinutes = index * 30;
+                int hours = totalMinutes / 60;
+                int minutes = totalMinutes % 60;
 
-                string timeString = $"{t1:00}:{t2:00}";
-                return $"{timeString}";
+                return $"{hours:00}:{minutes:00}";
             }
             /// <summary>
             /// Minutes are truncated to the slot, so "06:45" gives 13 (06:30). Input without
@@ -135,13 +134,13 @@ namespace APManagerApSytemex
             public static int ToRebootTime(string str)
             {
                 int ret = 0;
-                string[] aaa = str.Split(':');
+                string[] parts = str.Split(':');
 
-                if (aaa.Length == 2)
+                if (parts.Length == 2)
                 {
-                    Int32 index1 = Convert.ToInt32(aaa[0]);
-                    Int32 index2 = Convert.ToInt32(aaa[1]);
-                    ret = (index1 * 60 + index2) / 30;
+                    Int32 hours = Convert.ToInt32(parts[0]);
+                    Int32 minutes = Convert.ToInt32(parts[1]);
+                    ret = (hours * 60 + minutes) / 30;
                 }
 
                 return ret;

@@ -160,12 +160,12 @@ namespace APManagerApSytemex
             {
                 AgentParameters param = new AgentParameters(new OctetString(communityName));
                 param.Version = SnmpVersion.Ver2;
-                Oid cnv = new Oid(oid);
-                Oid rootOid = (Oid)cnv.Clone();
+                Oid nextOid = new Oid(oid);
+                Oid rootOid = (Oid)nextOid.Clone();
                 // The walk restarts from the last OID received each round, so it ends only when a
                 // varbind leaves the root subtree, reports end of MIB view, or hits a suspend
                 // pattern.
-                while (cnv != (Oid)null)
+                while (nextOid != null)
                 {
                     using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip, Instance.Port,timeout,1))
                     {
@@ -173,7 +173,7 @@ namespace APManagerApSytemex
                         // and the suspend check sees every OID before the walk moves past it.
                         Pdu pdu = NewBulkPdu(1);
                         pdu.VbList.Clear();
-                        pdu.VbList.Add(cnv);
+                        pdu.VbList.Add(nextOid);
                         SnmpV2Packet response = (SnmpV2Packet)target.Request(pdu, param);
                         if (response != null)
                         {
@@ -188,13 +188,13 @@ namespace APManagerApSytemex
                                 if (rootOid.IsRootOf(res.Oid) == true)
                                 {
                                     bool suspendFlag = false;
-                                    foreach (string sp1 in suspend)
+                                    foreach (string pattern in suspend)
                                     {
                                         // Suspend patterns match as plain substrings of the dotted
                                         // OID text, so a pattern like "1.2" also matches inside
                                         // "11.2.5". An empty pattern matches every OID and stops
                                         // the walk at once.
-                                        if ( res.Oid.ToString().IndexOf(sp1) != -1) {
+                                        if ( res.Oid.ToString().IndexOf(pattern) != -1) {
                                             suspendFlag = true;
                                             break;
                                         } 
@@ -207,23 +207,23 @@ namespace APManagerApSytemex
                                         // entry.
                                         if (res.Value.Type == SnmpConstants.SMI_ENDOFMIBVIEW)
                                         {
-                                            cnv = null;
+                                            nextOid = null;
                                         }
                                         else
                                         {
-                                            cnv = res.Oid;
+                                            nextOid = res.Oid;
                                         }
                                     }
                                     else
                                     {
                                         // Reaching a suspended branch stops the whole walk, not
                                         // just that branch; the matching varbind is not added.
-                                        cnv = null;
+                                        nextOid = null;
                                     }
                                 }
                                 else
                                 {
-                                    cnv = null;
+                                    nextOid = null;
                                 }
                             }
                         }
@@ -248,16 +248,16 @@ namespace APManagerApSytemex
                     target.Discovery(param);
                     SetSecretParameter(sp, ref param);
                 }
-                Oid cnv = new Oid(oid);
-                Oid rootOid = (Oid)cnv.Clone();
+                Oid nextOid = new Oid(oid);
+                Oid rootOid = (Oid)nextOid.Clone();
                 List<Vb> resultList = new List<Vb>();
-                while (cnv != (Oid)null)
+                while (nextOid != null)
                 {
                     using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip, Instance.Port, timeout, 1))
                     {
                         Pdu pdu = NewBulkPdu(1);
                         pdu.VbList.Clear();
-                        pdu.VbList.Add(cnv);
+                        pdu.VbList.Add(nextOid);
                         SnmpV3Packet response = (SnmpV3Packet)target.Request(pdu, param);
                         if (response != null)
                         {
@@ -270,9 +270,9 @@ namespace APManagerApSytemex
                                 if (rootOid.IsRootOf(res.Oid) == true)
                                 {
                                     bool suspendFlag = false;
-                                    foreach (string sp1 in suspend)
+                                    foreach (string pattern in suspend)
                                     {
-                                        if (res.Oid.ToString().IndexOf(sp1) != -1)
+                                        if (res.Oid.ToString().IndexOf(pattern) != -1)
                                         {
                                             suspendFlag = true;
                                             break;
@@ -283,21 +283,21 @@ namespace APManagerApSytemex
                                         resultList.Add(res);
                                         if (res.Value.Type == SnmpConstants.SMI_ENDOFMIBVIEW)
                                         {
-                                            cnv = null;
+                                            nextOid = null;
                                         }
                                         else
                                         {
-                                            cnv = res.Oid;
+                                            nextOid = res.Oid;
                                         }
                                     }
                                     else
                                     {
-                                        cnv = null;
+                                        nextOid = null;
                                     }
                                 }
                                 else
                                 {
-                                    cnv = null;
+                                    nextOid = null;
                                 }
                             }
                         }
@@ -334,9 +334,9 @@ namespace APManagerApSytemex
             if (sp.VersionCode == SnmpVersionParameter.Version.V1V2C)
             {
                 OctetString community = new OctetString(communityName);
-                Oid cnv = new Oid(oid);
-                Oid rootOid = (Oid)cnv.Clone();
-                while (cnv != (Oid)null)
+                Oid nextOid = new Oid(oid);
+                Oid rootOid = (Oid)nextOid.Clone();
+                while (nextOid != null)
                 {
                     using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip,Instance.Port,timeout,1))
                     {
@@ -348,7 +348,7 @@ namespace APManagerApSytemex
                         AgentParameters param = new AgentParameters(community);
                         param.Version = SnmpVersion.Ver2;
                         pdu.VbList.Clear();
-                        pdu.VbList.Add(cnv);
+                        pdu.VbList.Add(nextOid);
                         SnmpV2Packet response = (SnmpV2Packet)target.Request(pdu, param);
                         if (response != null)
                         {
@@ -356,9 +356,9 @@ namespace APManagerApSytemex
                             {
                                 throw new System.FormatException();
                             }
-                            // Every varbind in the reply is checked in order, and cnv ends as
+                            // Every varbind in the reply is checked in order, and nextOid ends as
                             // whatever the last one set. A varbind still inside the subtree after
-                            // one that set cnv to null makes the walk continue from it.
+                            // one that set nextOid to null makes the walk continue from it.
                             foreach (var res in response.Pdu.VbList)
                             {
                                 if (rootOid.IsRootOf(res.Oid) == true)
@@ -366,16 +366,16 @@ namespace APManagerApSytemex
                                     tbl.Add(res);
                                     if (res.Value.Type == SnmpConstants.SMI_ENDOFMIBVIEW)
                                     {
-                                        cnv = null;
+                                        nextOid = null;
                                     }
                                     else
                                     {
-                                        cnv = res.Oid;
+                                        nextOid = res.Oid;
                                     }
                                 }
                                 else
                                 {
-                                    cnv = null;
+                                    nextOid = null;
                                 }
                             }
                         }
@@ -395,17 +395,17 @@ namespace APManagerApSytemex
                     target.Discovery(param);
                     SetSecretParameter(sp, ref param);
                 }
-                Oid cnv = new Oid(oid);
-                Oid rootOid = (Oid)cnv.Clone();
+                Oid nextOid = new Oid(oid);
+                Oid rootOid = (Oid)nextOid.Clone();
                 List<Vb> resultList = new List<Vb>();
-                while (cnv != (Oid)null)
+                while (nextOid != null)
                 {
                     using (UdpTarget target = new UdpTarget((System.Net.IPAddress)ip, Instance.Port, timeout, 1))
                     {
                         Pdu pdu = NewBulkPdu(5);
 
                         pdu.VbList.Clear();
-                        pdu.VbList.Add(cnv);
+                        pdu.VbList.Add(nextOid);
                         SnmpV3Packet response = (SnmpV3Packet)target.Request(pdu, param);
                         if (response != null)
                         {
@@ -420,16 +420,16 @@ namespace APManagerApSytemex
                                     resultList.Add(res);
                                     if (res.Value.Type == SnmpConstants.SMI_ENDOFMIBVIEW)
                                     {
-                                        cnv = null;
+                                        nextOid = null;
                                     }
                                     else
                                     {
-                                        cnv = res.Oid;
+                                        nextOid = res.Oid;
                                     }
                                 }
                                 else
                                 {
-                                    cnv = null;
+                                    nextOid = null;
                                 }
                             }
                         }

@@ -33,8 +33,8 @@ namespace APManagerApSytemex {
         }
 
         /// <summary>
-        /// Unlike the other constructors, this one leaves result at its default rather than setting
-        /// INI.
+        /// Unlike the other constructors, this one does not set result; its default is INI
+        /// anyway.
         /// </summary>
         public SnmpData(IPAddress agent_ip, string oid, IPAddress value) {
             this.agent_ip = agent_ip;

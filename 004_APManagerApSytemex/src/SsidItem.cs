@@ -593,8 +593,8 @@ namespace APManagerApSytemex
         public enum AdditionalAuth : int
         {
             /// <summary>
-            /// Numbering starts at 1, not 0. The *_2 members are the allow/deny-mode counterparts
-            /// and are used only by additional_auth_array_allow_deny_mode.
+            /// Numbering starts at 1, not 0. The *_2 members are the allow/deny-mode counterparts;
+            /// of the two label tables only additional_auth_array_allow_deny_mode lists them.
             /// </summary>
             NONE = 1,           // 追加認証なし 
             MAC_FILTER,         // MACフィルタリング
@@ -828,18 +828,18 @@ namespace APManagerApSytemex
 
         public string Ssid { get; set; }
         /// <summary>
-        /// Starts as string.Empty, not null, and is copied by CopyTo.
+        /// Starts as string.Empty, not null, and is copied by CopyFrom.
         /// </summary>
         public string macRadiusPassword = string.Empty;
         /// <summary>
-        /// Starts at -1 rather than 0 and is carried over by CopyTo. keyRenewInterval,
+        /// Starts at -1 rather than 0 and is carried over by CopyFrom. keyRenewInterval,
         /// loadBalancing and macAddressFilter are otherwise not read or written in this class.
         /// </summary>
         public int keyRenewInterval = -1;
         public int loadBalancing = -1;
         public int macAddressFilter = -1;
         /// <summary>
-        /// index is set by both constructors and by CopyTo. ifNumber is set only by CopyTo.
+        /// index is set by the long constructor and by CopyFrom. ifNumber is set only by CopyFrom.
         /// </summary>
         public int index; // インデックス
         public int ifNumber; // I/Fインデックス
@@ -878,7 +878,7 @@ namespace APManagerApSytemex
         public string wep_key; // KEY文字列
         public string additional_pass; // 追加認証パス
         /// <summary>
-        /// The type belongs to ApItem. This field is copied by CopyTo, but the long constructor
+        /// The type belongs to ApItem. This field is copied by CopyFrom, but the long constructor
         /// does not set it.
         /// </summary>
         public ApItem.FunctionEnabled broadcast_ssid; // SSIDをブロードキャストするか
@@ -894,7 +894,7 @@ namespace APManagerApSytemex
         /// </summary>
         public List<StationItem> StationList = new List<StationItem>(); // 接続済みステーション情報
         /// <summary>
-        /// The four counters are plain fields, and neither the constructors nor CopyTo set them. A
+        /// The four counters are plain fields, and neither the constructors nor CopyFrom set them. A
         /// new instance starts at 0.
         /// </summary>
         public long in_packet_count;       // 受信パケット数
@@ -965,14 +965,14 @@ namespace APManagerApSytemex
         }
 
         /// <summary>
-        /// Builds an independent copy from item_in using CopyTo.
+        /// Builds an independent copy from item_in using CopyFrom.
         /// </summary>
         public SsidItem(SsidItem item_in)
         {
             // Field initializers have already run at this point: StationList is a new empty list
-            // and the -1 fields hold -1. CopyTo then overwrites the settings but leaves the list
+            // and the -1 fields hold -1. CopyFrom then overwrites the settings but leaves the list
             // and the counters, so the copy shares no station list with item_in.
-            CopyTo(item_in);
+            CopyFrom(item_in);
         }
 
         /// <summary>
@@ -1538,7 +1538,7 @@ namespace APManagerApSytemex
         /// 指定したインスタンスの内容を複製する
         /// </summary>
         /// <param name="src">コピー元</param>
-        public void CopyTo(SsidItem src)
+        public void CopyFrom(SsidItem src)
         {
             // Copies every setting from src into this instance, so src is the source and this is
             // the target. StationList and the four packet counters are not copied, so this

@@ -127,19 +127,19 @@ namespace APManagerApSytemex
         /// Maps the standard snmpTraps OIDs to trap types; any other OID gives UNDEFINED, which
         /// callers treat as "ignore".
         /// </summary>
-        private TRAP_TYPE GetType(String oid)
+        private TRAP_TYPE GetTrapType(String oid)
         {
             TRAP_TYPE ret = TRAP_TYPE.UNDEFINED;
 
             switch (oid)
             {
-                case "1.3.6.1.6.3.1.1.5.1":
+                case SytemexOid.TRAP_COLDSTART:
                     ret = TRAP_TYPE.COLD_START; break;
-                case "1.3.6.1.6.3.1.1.5.2":
+                case SytemexOid.TRAP_WARMSTART:
                     ret = TRAP_TYPE.WARM_START; break;
-                case "1.3.6.1.6.3.1.1.5.3":
+                case SytemexOid.TRAP_LINKDOWN:
                     ret = TRAP_TYPE.LINK_DOWN; break;
-                case "1.3.6.1.6.3.1.1.5.4":
+                case SytemexOid.TRAP_LINKUP:
                     ret = TRAP_TYPE.LINK_UP; break;
                 default:
                     break;
@@ -171,7 +171,7 @@ namespace APManagerApSytemex
                     {
                         // For v1 the type is taken from the OID of the single variable binding,
                         // not from the enterprise/generic-trap fields.
-                        trap.trapType = GetType(inpkt.Pdu.VbList[0].Oid.ToString());
+                        trap.trapType = GetTrapType(inpkt.Pdu.VbList[0].Oid.ToString());
                         if (trap.trapType != TRAP_TYPE.UNDEFINED)
                         {
                             // Convert.ToInt32 throws if the value text is not numeric; the caller
@@ -187,7 +187,7 @@ namespace APManagerApSytemex
                     inpkt.decode(indata, inlen);
                     if (inpkt.Pdu.Type == PduType.V2Trap && inpkt.Pdu.VbList.Count == 1)
                     {
-                        trap.trapType = GetType(inpkt.Pdu.TrapObjectID.ToString());
+                        trap.trapType = GetTrapType(inpkt.Pdu.TrapObjectID.ToString());
                         if (trap.trapType != TRAP_TYPE.UNDEFINED)
                         {
                             // cold start, warm startは、status取得しない
@@ -210,27 +210,27 @@ namespace APManagerApSytemex
                     {
                         try
                         {
-                            SnmpVersionParameter pa = notify.V3TrapGetPeer(trap.ip.ToString());
-                            switch (pa.OptionType)
+                            SnmpVersionParameter peerParam = notify.V3TrapGetPeer(trap.ip.ToString());
+                            switch (peerParam.OptionType)
                             {
                                 case SnmpVersionParameter.Option.NOAUTHNOPRIV:
-                                    inpkt.USM.SecurityName.Set(pa.UserName);
+                                    inpkt.USM.SecurityName.Set(peerParam.UserName);
                                     inpkt.USM.Authentication = AuthenticationDigests.None;
                                     inpkt.USM.Privacy = PrivacyProtocols.None;
                                     break;
                                 case SnmpVersionParameter.Option.AUTHNOPRIV:
-                                    inpkt.USM.SecurityName.Set(pa.UserName);
-                                    inpkt.USM.AuthenticationSecret.Set(pa.Password);
+                                    inpkt.USM.SecurityName.Set(peerParam.UserName);
+                                    inpkt.USM.AuthenticationSecret.Set(peerParam.Password);
                                     // Any authentication type other than MD5 is treated as SHA1.
-                                    inpkt.USM.Authentication = (pa.AuthenticationType == SnmpVersionParameter.Authentication.MD5 ) ? AuthenticationDigests.MD5 : AuthenticationDigests.SHA1;
+                                    inpkt.USM.Authentication = (peerParam.AuthenticationType == SnmpVersionParameter.Authentication.MD5 ) ? AuthenticationDigests.MD5 : AuthenticationDigests.SHA1;
                                     inpkt.USM.Privacy = PrivacyProtocols.None;
                                     break;
                                 case SnmpVersionParameter.Option.AUTHPRIV:
-                                    inpkt.USM.SecurityName.Set(pa.UserName);
-                                    inpkt.USM.AuthenticationSecret.Set(pa.Password);
-                                    inpkt.USM.Authentication = (pa.AuthenticationType == SnmpVersionParameter.Authentication.MD5 ) ? AuthenticationDigests.MD5 : AuthenticationDigests.SHA1;
-                                    inpkt.USM.Privacy = pa.PrivacyProtocol;
-                                    inpkt.USM.PrivacySecret.Set(pa.PreSharedKey);
+                                    inpkt.USM.SecurityName.Set(peerParam.UserName);
+                                    inpkt.USM.AuthenticationSecret.Set(peerParam.Password);
+                                    inpkt.USM.Authentication = (peerParam.AuthenticationType == SnmpVersionParameter.Authentication.MD5 ) ? AuthenticationDigests.MD5 : AuthenticationDigests.SHA1;
+                                    inpkt.USM.Privacy = peerParam.PrivacyProtocol;
+                                    inpkt.USM.PrivacySecret.Set(peerParam.PreSharedKey);
                                     break;
                                 default: break;
                             }
@@ -240,7 +240,7 @@ namespace APManagerApSytemex
                             inpkt.decode(indata, inlen);
                             if (inpkt.Pdu.Type == PduType.V2Trap && inpkt.Pdu.VbList.Count == 1)
                             {
-                                trap.trapType = GetType(inpkt.Pdu.TrapObjectID.ToString());
+                                trap.trapType = GetTrapType(inpkt.Pdu.TrapObjectID.ToString());
                                 if (trap.trapType != TRAP_TYPE.UNDEFINED)
                                 {
                                     // cold start, warm startは、status取得しない
