@@ -104,24 +104,24 @@ namespace APManagerApplication
         /// monitor thread holds while it adds and removes entries. An unknown MAC is ignored, and
         /// an item added later starts enabled anyway.
         /// </summary>
-        public void NotifyEnableAp(string apMacAddrs)
+        public void NotifyEnableAp(string macAddress)
         {
             lock (apEventQueue)
             {
-                if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+                if (apAliveMonitorDict.ContainsKey(macAddress))
                 {
-                    apAliveMonitorDict[apMacAddrs].Enabled = true;
+                    apAliveMonitorDict[macAddress].Enabled = true;
                 }
             }
         }
 
-        public void NotifyDisableAp(string apMacAddrs)
+        public void NotifyDisableAp(string macAddress)
         {
             lock (apEventQueue)
             {
-                if (apAliveMonitorDict.ContainsKey(apMacAddrs))
+                if (apAliveMonitorDict.ContainsKey(macAddress))
                 {
-                    apAliveMonitorDict[apMacAddrs].Enabled = false;
+                    apAliveMonitorDict[macAddress].Enabled = false;
                 }
             }
         }
@@ -218,7 +218,7 @@ namespace APManagerApplication
                                     ApAliveMonitorItem item = apAliveMonitorDict[apEvent.MonitorItem.MacAddressString];
                                     // Copies from the event's item into the stored one. This
                                     // resets its counter but keeps its Enabled state.
-                                    item.CopyTo(apEvent.MonitorItem);
+                                    item.CopyFrom(apEvent.MonitorItem);
                                 }
                                 break;
                             case ApAliveMonitorEventType.ApRemove:
@@ -268,26 +268,26 @@ namespace APManagerApplication
                                 }
                                 else
                                 {
-                                    // missed stays true only when the device answers with a
+                                    // answered stays true only when the device answers with a
                                     // matching MAC, and true resets the counter. Any exception in
                                     // the block sets it false, whether from lookup, SNMP, parsing
                                     // or the thrown TimeoutException, and that counts as a failed
                                     // round.
-                                    bool missed = true;
+                                    bool answered = true;
                                     try
                                     {
                                         ApDevice device = apListManager.GetDevice(item.Value.MacAddressString);
                                         // The reply must split into exactly six colon-separated
                                         // parts.
-                                        string[] macAddrString = iface.GetMacAddress(item.Value.IPAddressString, 0, device.SnmpVersion).Split(':');
-                                        if (macAddrString.Length != 6)
+                                        string[] macParts = iface.GetMacAddress(item.Value.IPAddressString, 0, device.SnmpVersion).Split(':');
+                                        if (macParts.Length != 6)
                                         {
                                             throw new TimeoutException();
                                         }
                                         // Each part is parsed as hex and truncated to its low
                                         // byte, so "1a" gives 26.
-                                        byte[] macBytes = {(byte)Convert.ToUInt16(macAddrString[0], 16), (byte)Convert.ToUInt16(macAddrString[1], 16), (byte)Convert.ToUInt16(macAddrString[2], 16), (byte)Convert.ToUInt16(macAddrString[3], 16),
-                                                       (byte)Convert.ToUInt16(macAddrString[4], 16), (byte)Convert.ToUInt16(macAddrString[5], 16)};
+                                        byte[] macBytes = {(byte)Convert.ToUInt16(macParts[0], 16), (byte)Convert.ToUInt16(macParts[1], 16), (byte)Convert.ToUInt16(macParts[2], 16), (byte)Convert.ToUInt16(macParts[3], 16),
+                                                       (byte)Convert.ToUInt16(macParts[4], 16), (byte)Convert.ToUInt16(macParts[5], 16)};
                                         // The reply may differ from the stored MAC by one in the
                                         // last octet. Stored aa:bb:cc:dd:ee:10 matches a reply
                                         // ending in 0f, 10 or 11. There is no carry into the fifth
@@ -306,9 +306,9 @@ namespace APManagerApplication
                                     }
                                     catch
                                     {
-                                        missed = false;
+                                        answered = false;
                                     }
-                                    if (missed)
+                                    if (answered)
                                     {
                                         item.Value.NonActivatedNumber = 0;
                                     }
@@ -378,7 +378,7 @@ namespace APManagerApplication
                 }
                 else
                 {
-                    bool missed = true;
+                    bool answered = true;
                     try
                     {
                         ApDevice device = ApListManager.GetInstance().GetDevice(item.MacAddressString);
@@ -390,9 +390,9 @@ namespace APManagerApplication
                     }
                     catch
                     {
-                        missed = false;
+                        answered = false;
                     }
-                    if (missed)
+                    if (answered)
                     {
                         item.NonActivatedNumber = 0;
                     }
@@ -488,7 +488,7 @@ namespace APManagerApplication
         /// Overwrites this item with the fields of src and resets the counter. Enabled is left
         /// unchanged.
         /// </summary>
-        public void CopyTo(ApAliveMonitorItem src)
+        public void CopyFrom(ApAliveMonitorItem src)
         {
             this.AliveIntervalTime = src.AliveIntervalTime;
             this.AliveSendCount = src.AliveSendCount;

@@ -166,7 +166,7 @@ namespace APManagerApplication
         {
             // Each task queries one device. SNMP failures are caught inside the task, so
             // Task.WaitAll is not ended by them.
-            var task = new Task(() =>
+            return new Task(() =>
             {
                 ApSytemexInterface api = new ApSytemexInterface();
                 api.GetCommunityName = get;
@@ -193,8 +193,8 @@ namespace APManagerApplication
                     };
 
                     // Order of attempts: a new device uses automatic, then v3Sp when v3 is on. A
-                    // saved device uses its stored version, then v3Sp if that version was V1V2C,
-                    // otherwise automatic.
+                    // saved device uses its stored version, then, when v3 is on, v3Sp if that
+                    // version was V1V2C, otherwise automatic.
                     if (isSearchNew)
                     {
                         if (useSnmpV3)
@@ -265,7 +265,6 @@ namespace APManagerApplication
                     }
                 }
             });
-            return task;
         }
 
         /// <summary>

@@ -36,8 +36,8 @@ namespace APManagerApplication
         public const string PASSWORD_FILE_NAME = "Password.enc";
 
         /// <summary>
-        /// Default vendor prefixes, used when the encrypted MAC list cannot be used. Each entry
-        /// must be three colon-separated hex octets, or GetVendorList skips it.
+        /// Default vendor prefixes, used when the encrypted MAC list cannot be used. GetVendorList
+        /// skips an entry without three colon-separated parts; non-hex text makes it throw.
         /// </summary>
         public static readonly string[] MAC_VENDORS = 
         { 
@@ -59,16 +59,14 @@ namespace APManagerApplication
         public static string GetCommonAppPath(string fileName)
         {
             string dir = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            dir += "\\SYTEMEX";
+            dir += "\\" + PATH_COMPANY;
 
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
 
-            dir = dir + "\\" + fileName ;
-
-            return dir;
+            return dir + "\\" + fileName;
         }
     }
 }

@@ -55,20 +55,20 @@ namespace APManagerApplication
         public List<byte[]> GetVendorList()
         {
             //デフォルトのVendor
-            string[] mac = Const.MAC_VENDORS;
+            string[] vendors = Const.MAC_VENDORS;
             //復号化できたら切り替え
             if (this.macList != null && this.macList.DateCode != String.Empty)
             {
                 // The loaded list replaces the defaults only when it was read and has a non-empty
                 // date code.
-                mac = this.macList.Get();
+                vendors = this.macList.Get();
             }
 
             List<byte[]> result = new List<byte[]>();
             
-            foreach(var str in mac)
+            foreach(var vendor in vendors)
             {
-                string[] parts = str.Split(new char[] { ':' });
+                string[] parts = vendor.Split(new char[] { ':' });
                 if(parts.Length == 3)
                 {
                     byte[] macBytes = new byte[] {
@@ -109,17 +109,17 @@ namespace APManagerApplication
                 part.Trim();
                 string trimmPart = part.Replace(System.Environment.NewLine, "");
 
-                int num = 0;
+                int octet = 0;
                 try
                 {
-                    num = Convert.ToInt32(trimmPart, 16);
+                    octet = Convert.ToInt32(trimmPart, 16);
                 }
                 catch
                 {
                     return false;
                 }
 
-                if ((num > 255) || (num < 0))
+                if ((octet > 255) || (octet < 0))
                 {
                     return false;
                 }

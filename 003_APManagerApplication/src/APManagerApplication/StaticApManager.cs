@@ -8,9 +8,8 @@ namespace APManagerApplication
     public class StaticApManager : ListFileManger
     {
         /// <summary>
-        /// シングルトンパターンでインスタンス取得
+        /// シングルトンのインスタンス
         /// </summary>
-        /// <returns></returns>
         private static StaticApManager instance = new StaticApManager();
 
         /// <summary>
@@ -32,7 +31,7 @@ namespace APManagerApplication
         }
 
         /// <summary>
-        /// 固定IP表示対象は由来具体式配列で返す
+        /// 固定IP表示対象をIPAddress配列で返す
         /// </summary>
         /// <returns></returns>
         public IPAddress[] GetIPList()

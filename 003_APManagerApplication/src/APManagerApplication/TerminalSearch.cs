@@ -154,7 +154,7 @@ namespace APManagerApplication
         {
             List<TerminalItem> result = new List<TerminalItem>() ;
             
-            byte[] ips = new byte[4];
+            byte[] addressBytes = new byte[4];
 
             IPAddress address = IPAddress.Parse(networkAddress);
 
@@ -168,7 +168,7 @@ namespace APManagerApplication
             }
             this.results.Clear();
             this.isStop = false;
-            ips = address.GetAddressBytes() ;
+            addressBytes = address.GetAddressBytes() ;
 
             // With limit set, the mask is clamped to at least /24, so at most 255 threads are
             // started.
@@ -180,21 +180,21 @@ namespace APManagerApplication
                 }
             }
 
-            uint netmask31 = (uint)(Math.Pow(2, 32 - netmask) - 1);
-            uint nm = ~netmask31 ;
+            uint hostMask = (uint)(Math.Pow(2, 32 - netmask) - 1);
+            uint networkMask = ~hostMask ;
 
-            uint ip = (uint)(ips[0] << 24 | ips[1] << 16 | ips[2] << 8 | ips[3]);
-            ip &= nm;
+            uint ip = (uint)(addressBytes[0] << 24 | addressBytes[1] << 16 | addressBytes[2] << 8 | addressBytes[3]);
+            ip &= networkMask;
 
-            this.searchers = new Thread[(int)netmask31];
+            this.searchers = new Thread[(int)hostMask];
             FileLogger.GetInstance().WriteLine("TerminalSearch thread start");
-            for (int i = 0; i < netmask31; i++)
+            for (int i = 0; i < hostMask; i++)
             {
-                byte[] ipsp = BitConverter.GetBytes(ip);
-                IPAddress searchAddress = new IPAddress(new byte[]{Convert.ToByte((ipsp[3] | (uint)(i / Math.Pow(2, 24)))),
-                                                                   Convert.ToByte((ipsp[2] | (uint)(i / Math.Pow(2, 16)) % 256)),
-                                                                   Convert.ToByte((ipsp[1] | (uint)(i / Math.Pow(2, 8)) % 256)),
-                                                                   Convert.ToByte((ipsp[0] | (uint)(i % Math.Pow(2, 8))))});
+                byte[] networkBytes = BitConverter.GetBytes(ip);
+                IPAddress searchAddress = new IPAddress(new byte[]{Convert.ToByte((networkBytes[3] | (uint)(i / Math.Pow(2, 24)))),
+                                                                   Convert.ToByte((networkBytes[2] | (uint)(i / Math.Pow(2, 16)) % 256)),
+                                                                   Convert.ToByte((networkBytes[1] | (uint)(i / Math.Pow(2, 8)) % 256)),
+                                                                   Convert.ToByte((networkBytes[0] | (uint)(i % Math.Pow(2, 8))))});
 
                 this.searchers[i] = new Thread(this.SearchTerminalThread);
                 this.searchers[i].Start(searchAddress);
@@ -213,7 +213,7 @@ namespace APManagerApplication
 
             // Waits for every ARP reply or timeout, so no searcher touches results after this
             // point.
-            for (int i = 0; i < netmask31; i++)
+            for (int i = 0; i < hostMask; i++)
             {
                 this.searchers[i].Join();
             }
