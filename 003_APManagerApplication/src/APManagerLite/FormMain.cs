@@ -71,7 +71,7 @@ namespace APManagerLite
            apSytemexIf.GetCommunityName = "public";
         }
 
-        //#  検出処理のリトライ回数と、監視間隔の初期化
+        //#  検出処理の監視間隔とパラメータの初期化
         //#  本アプリケーションでは、ポーリング監視、終端監視、については非実装
         private void UpdateSerchParameter()
         {
@@ -161,18 +161,18 @@ namespace APManagerLite
 
         private static string WildCardMatchEvaluator(Match m)
         {
-            string dat = m.Value;
-            if (dat.Equals("?"))
+            string token = m.Value;
+            if (token.Equals("?"))
             {
                 return ".";
             }
-            else if (dat.Equals("*"))
+            else if (token.Equals("*"))
             {
                 return ".*";
             }
             else
             {
-                return System.Text.RegularExpressions.Regex.Escape(dat);
+                return System.Text.RegularExpressions.Regex.Escape(token);
             }
         } //# static string WildCardMatchEvaluator(Match m)
 
@@ -233,7 +233,7 @@ namespace APManagerLite
             if (this.InvokeRequired) //# メインスレッドで処理するかどうか分岐する
             {
                 //# 非メインスレッドから呼ばれた時はここに入る.
-                //# Invokeメソッドの引数にupdateListviewAp自信を指定し、メインスレッドで更新メソッドを再度呼ばせる
+                //# BeginInvokeメソッドの引数にupdateListviewAp自身を指定し、メインスレッドで更新メソッドを再度呼ばせる
                 updateListviewApDelegate d = updateListviewAp;
                 // BeginInvoke does not wait, so the search thread is not held up by the UI update.
                 // The null check runs only after the call has been marshalled.
@@ -462,8 +462,8 @@ namespace APManagerLite
         {
             try
             {
-                string[] str = this.apNetwork.InitializeNetworkAddress();
-                toolStripCmbNwSelect.Items.AddRange(str);
+                string[] networks = this.apNetwork.InitializeNetworkAddress();
+                toolStripCmbNwSelect.Items.AddRange(networks);
                 // While formLoading is true this only records the index. With an empty list,
                 // setting it throws, and the catch disables the selector.
                 toolStripCmbNwSelect.SelectedIndex = 0;
@@ -493,18 +493,18 @@ namespace APManagerLite
 
         private void FormMain_Resize(object sender, EventArgs e)
         {
-            int i;
+            int scrollBarWidth;
 
             // The Version column takes the remaining width minus a 20 px margin. For example, 1072
             // - 190 - 120 - 150 - 140 - 20 = 452.
-            i = 20;
+            scrollBarWidth = 20;
             listViewAp.Columns[(int)ColumnAp.Version].Width =
                 listViewAp.ClientSize.Width
-                - (int)listViewAp.Columns[(int)ColumnAp.Name].Width
-                - (int)listViewAp.Columns[(int)ColumnAp.IpAddress].Width
-                - (int)listViewAp.Columns[(int)ColumnAp.MacAddress].Width
-                - (int)listViewAp.Columns[(int)ColumnAp.Model].Width
-                - i;
+                - listViewAp.Columns[(int)ColumnAp.Name].Width
+                - listViewAp.Columns[(int)ColumnAp.IpAddress].Width
+                - listViewAp.Columns[(int)ColumnAp.MacAddress].Width
+                - listViewAp.Columns[(int)ColumnAp.Model].Width
+                - scrollBarWidth;
         }
 
         private void buttonApListFilter_Click(object sender, EventArgs e)
@@ -598,7 +598,7 @@ namespace APManagerLite
                                     apDevice.ModelString,apDevice.Version, apDevice.Status));
             }
 
-        } //# public void ApSearchFound(bool isOneShot, ApBase apBase)
+        } //# public void ApSearchFound(bool isOheShot, ApBase apBase, SnmpVersionParameter sp = null)
 
         public void ApSearchNotFound(bool isOneShot, string ipAddress)
         {
