@@ -11,7 +11,7 @@ namespace APManagerApSytemex
         #region enum
         
         /// <summary>
-        /// 自動追加情報種別
+        /// ベンダー種別
         /// </summary>
         public enum Vendor
         {
@@ -1462,7 +1462,7 @@ namespace APManagerApSytemex
 
         #region property
         /// <summary>
-        /// 自動追加情報種別取得(read only)
+        /// ベンダー種別取得(read only)
         /// </summary>
         public Vendor VendorCode
         {
@@ -1495,7 +1495,7 @@ namespace APManagerApSytemex
         }
 
         /// <summary>
-        /// ファームアップに使用するパケットが異なる型番か判別(read only)
+        /// 帯域幅判定に使うパラメータ種別(Standard/BE)を取得(read only)
         /// </summary>
         public BandwidthParameterTypes BandwidthParameterType
         {
@@ -1846,7 +1846,7 @@ namespace APManagerApSytemex
             }
         }
         /// <summary>
-        /// 2.4GHzチャンネル境界値(read only)
+        /// 2.4GHzインターフェース番号の境界値(read only)
         /// </summary>
         public int IfBoundary2GHz
         {
@@ -3927,7 +3927,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// 機能有効/無効の文字列を返す
         /// </summary>
-        /// <param name="enable">FunctionEnabled:機能有効/無効</param>
+        /// <param name="enabled">FunctionEnabled:機能有効/無効</param>
         public static string GetEnabledText(FunctionEnabled enabled)
         {
             foreach (FunctionEnabledItem item in FunctionEnabledItemTable)
@@ -3943,7 +3943,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// 無線状態の文字列を返す(2.4GHz)
         /// </summary>
-        /// <param name="mode">uint:無線状態</param>
+        /// <param name="mode">WirelessMode2:無線状態</param>
         public static string GetWirelessModeText(WirelessMode2 mode)
         {
             foreach(WirelessMode2Item item in WirelessMode2ItemTable)
@@ -3959,7 +3959,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// 無線状態の文字列を返す(5GHz)
         /// </summary>
-        /// <param name="mode">uint:無線状態</param>
+        /// <param name="mode">WirelessMode5:無線状態</param>
         public static string GetWirelessModeText(WirelessMode5 mode)
         {
             foreach (WirelessMode5Item item in WirelessMode5ItemTable)
@@ -3975,7 +3975,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// 無線状態の文字列を返す(6GHz)
         /// </summary>
-        /// <param name="mode">uint:無線状態</param>
+        /// <param name="mode">WirelessMode6:無線状態</param>
         public static string GetWirelessModeText(WirelessMode6 mode)
         {
             foreach (WirelessMode6Item item in WirelessMode6ItemTable)
@@ -4050,7 +4050,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// ロードバランサーIPアドレス取得種別の文字列を返す
         /// </summary>
-        /// <param name="allocation">RouterParameter.WANSetting.AccessType:IPアドレス割り当てモード</param>
+        /// <param name="accessType">RouterParameter.WANSetting.AccessType:IPアドレス割り当てモード</param>
         public static string GetRouterIpAddressAllocationText(RouterParameter.WANSetting.AccessType accessType)
         {
             string ret = "";
@@ -4075,7 +4075,7 @@ namespace APManagerApSytemex
         /// <summary>
         /// チャネル番号を設定値に変換して返す
         /// </summary>
-        /// <param name="allocation">channel:チャネル番号</param>
+        /// <param name="channel">int:チャネル番号</param>
         public static WirelessChannelManual5 GetChannel5(int channel)
         {
             switch (channel)
@@ -4167,12 +4167,12 @@ namespace APManagerApSytemex
         {
             // Totals the stations of every SSID on every band. Each SsidItem is expected to have a
             // StationList.
-            int num = 0;
+            int stationCount = 0;
             foreach (SsidItem ssidItem in SsidList)
             {
-                num += ssidItem.StationList.Count;
+                stationCount += ssidItem.StationList.Count;
             }
-            return num;
+            return stationCount;
         }
 
         /// <summary>
@@ -4228,7 +4228,7 @@ namespace APManagerApSytemex
             }
             catch (System.FormatException)
             {
-                // A string that is not binary counts as no support at all, so only NOT_AUTH stays
+                // A string that is not binary counts as no support at all, so only NONE stays
                 // true.
                 enc_val = 0;
             }
@@ -4237,7 +4237,7 @@ namespace APManagerApSytemex
             int enc_dec_res = (int)enc - 1;
             // Math.Pow returns a double, which is cast back to int. This is exact for the small
             // exponents that fit in the mask.
-            int enc_pow = (int)System.Math.Pow(2.0, (double)enc_dec_res);
+            int enc_pow = (int)System.Math.Pow(2.0, enc_dec_res);
 
             // 対応する暗号強度格納領域にあたり、かつ、ターゲットの暗号強度の値と一致するか？
             if ((enc_val & enc_pow) > 0)
@@ -4312,13 +4312,13 @@ namespace APManagerApSytemex
 
             // Both strings must parse as six-part MAC addresses at this point, or the conversion
             // throws.
-            uint lib_mac_raw = ApItem.toMacAddressUInt32(this.MacAddressString);
+            uint ownMacValue = ApItem.toMacAddressUInt32(this.MacAddressString);
             uint neighbor_mac_raw = ApItem.toMacAddressUInt32(mac);
 
             // The uint plus int addition is done as long, so there is no wrap-around. An address
             // of 0x000000 with offset -1 gives -1 and never matches 0xFFFFFF, and a carry into
             // byte 2 is not checked.
-            if (lib_mac_raw + offset == neighbor_mac_raw)
+            if (ownMacValue + offset == neighbor_mac_raw)
             {
                 return true;
             }
