@@ -13,10 +13,10 @@ namespace APManagerApSytemex
         IF_PHYS_ADDRESS_ROOT = IFENTRY + ".6",
         IF_PHYS_ADDRESS = IFENTRY + ".6.",     //mac address
         IF_INUCASTPKTS = IFENTRY + ".11.",     //wlanの受信ユニキャストパケット数
-        IF_INNUCASTPKTS = IFENTRY + ".12.",    //wlanの受信マルチャストパケット数
+        IF_INNUCASTPKTS = IFENTRY + ".12.",    //wlanの受信非ユニキャストパケット数
         IF_INERRORS = IFENTRY + ".14.",        //wlanの受信完全性エラーパケット数
         IF_OUTUCASTPKTS = IFENTRY + ".17.",    //wlanの送信ユニキャストパケット数
-        IF_OUTNUCASTPKTS = IFENTRY + ".18.",   //wlanの送信マルチャストパケット数
+        IF_OUTNUCASTPKTS = IFENTRY + ".18.",   //wlanの送信非ユニキャストパケット数
         IF_OUTERRORS = IFENTRY + ".20.",       //wlanの送信の完全性エラーパケット数
 
         IF_INUCASTPKTS_ROOT = IFENTRY + ".11",

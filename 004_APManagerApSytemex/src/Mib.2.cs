@@ -13,10 +13,10 @@ namespace APManagerApSytemex
         public static void SytemexToApItem(List<Vb> vbs, ref ApItem ap)
         {
             int tmpInt = -1;
-            List<Vb> alVbv;
+            List<Vb> alVbVlanId;
             int tmpIndex = -1;
-            List<Vb> alVbi, alVbm, alVbw, alVbk, alVbt, alVbxxx, alVbxxx3, alVbxxx5;
-            List<int> alSigIfIndex;
+            List<Vb> alVbName, alVbMode, alVbWpaType, alVbKeyLength, alVbWepKeyType, alVbWepKey, alVbWpaEncryptType, alVbPskType;
+            List<int> alEmptySsidIndex;
             SsidItem[] info;
             List<int> alIfIndex;
             List<Vb> alVbIndex, alVbPsk, alVbAddAuth, alVbBroadcast, alVbSeparator, alVbMacRadiusType, alVbMacRadiusPassword, alVbKeyRenew, alVbLoadBalancing, alVbMacFilter;
@@ -149,28 +149,21 @@ namespace APManagerApSytemex
                 ap.GetCommunityName = vbs[tmpInt].Value.ToString();
             }
 
-            string[] tmpStrings;
-            string[] alowString;
-            string[] denyString;
             string[] filterList;
             List<Vb> alVbp;
-            MACFilterParameter tmpMFP;
+            MACFilterParameter macFilter;
 
             if (ap.MacFiliterMode != ApItem.MACFilterModeType.AllowDenyEx && ap.MacFiliterMode != ApItem.MACFilterModeType.AllowDeny)
             {
-                tmpStrings = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".4")));
-                ap.mac_filter = tmpStrings;
+                ap.mac_filter = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".4")));
 
-                tmpStrings = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".3")));
-                ap.mac_filterEx = tmpStrings;
+                ap.mac_filterEx = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".3")));
             }
             else if (ap.MacFiliterMode == ApItem.MACFilterModeType.AllowDeny)
             {
-                alowString = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".51")));
-                ap.mac_filter = alowString;
+                ap.mac_filter = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".51")));
 
-                denyString = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".52")));
-                ap.mac_filterEx = denyString;
+                ap.mac_filterEx = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER + ".52")));
             }
             else
             {
@@ -178,17 +171,17 @@ namespace APManagerApSytemex
                 for (int j = 1; j <= ap.MacFilterMaxNumber; j++)
                 {
                     filterList = GetMacOid(vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MACADDRESSFILTER_EX + string.Format(".{0}.0.0.0", j))));
-                    tmpMFP = new MACFilterParameter();
-                    tmpMFP.Number = j;
-                    tmpMFP.FilterList.AddRange(filterList);
+                    macFilter = new MACFilterParameter();
+                    macFilter.Number = j;
+                    macFilter.FilterList.AddRange(filterList);
 
                     tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MACADDRESSFILTER_NAME + string.Format(".{0}", j));
                     if (tmpInt >= 0)
                     {
-                        tmpMFP.Name = vbs[tmpInt].Value.ToString();
+                        macFilter.Name = vbs[tmpInt].Value.ToString();
                     }
 
-                    ap.MACFilters.Add(tmpMFP);
+                    ap.MACFilters.Add(macFilter);
                 }
             }
 
@@ -197,74 +190,72 @@ namespace APManagerApSytemex
             tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.VLAN_MANAGEMENT_ID);
             if (tmpInt >= 0)
             {
-                int v;
-                v = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                ap.VLanProps.ManagementId = v;
+                ap.VLanProps.ManagementId = Convert.ToInt32(vbs[tmpInt].Value.ToString());
             }
-            alVbv = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.VLAN_ID));
-            foreach (var it in alVbv)
+            alVbVlanId = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.VLAN_ID));
+            foreach (var it in alVbVlanId)
             {
-                ApItem.VLanProperty.InterfaceData m;
-                m = new ApItem.VLanProperty.InterfaceData();
-                m.Number = (int)(it.Oid.Last());
-                int x = m.Number;
-                m.Id = Convert.ToInt32(it.Value.ToString());
-                if (x < 3)
+                ApItem.VLanProperty.InterfaceData ifData;
+                ifData = new ApItem.VLanProperty.InterfaceData();
+                ifData.Number = (int)(it.Oid.Last());
+                int ifNumber = ifData.Number;
+                ifData.Id = Convert.ToInt32(it.Value.ToString());
+                if (ifNumber < 3)
                 {
-                    string tag = "." + x.ToString();
+                    string tag = "." + ifNumber.ToString();
                     tmpInt = vbs.FindIndex(y => y.Oid.ToString() == SytemexOid.VLAN_MODE + tag);
-                    m.Mode = Convert.ToInt32(vbs[tmpInt].Value.ToString()) > 1 ? 1 : 0;
+                    ifData.Mode = Convert.ToInt32(vbs[tmpInt].Value.ToString()) > 1 ? 1 : 0;
                 }
                 else
                 {
-                    m.Mode = 0;
+                    ifData.Mode = 0;
                 }
-                ap.VLanProps.IfList.Add(m);
+                ap.VLanProps.IfList.Add(ifData);
             }
             
             //  PHY
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_ENABLE));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_ENABLE));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps6.WirelessEnabled = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps6.WirelessEnabled = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps6.WirelessEnabled = ApItem.FunctionEnabled.DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps5.WirelessEnabled = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps5.WirelessEnabled = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps5.WirelessEnabled = ApItem.FunctionEnabled.DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps2.WirelessEnabled = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps2.WirelessEnabled = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps2.WirelessEnabled = ApItem.FunctionEnabled.DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_TYPE));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_TYPE));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 10)
                 {
                     ap.WirelessProps6.Mode6 = (ApItem.WirelessMode6)tmpModeRetValue;
@@ -279,10 +270,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.Mode6 = ApItem.WirelessMode6.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 5)
                 {
                     ap.WirelessProps5.Mode5 = (ApItem.WirelessMode5)tmpModeRetValue;
@@ -297,10 +288,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps5.Mode5 = ApItem.WirelessMode5.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps2.Mode2 = (ApItem.WirelessMode2)tmpModeRetValue;
@@ -311,47 +302,47 @@ namespace APManagerApSytemex
                 }
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNEL));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNEL));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps6.AutoChannel = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps6.AutoChannel = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps6.AutoChannel = ApItem.FunctionEnabled.DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps5.AutoChannel = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps5.AutoChannel = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps5.AutoChannel = ApItem.FunctionEnabled.DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
-                ap.WirelessProps2.AutoChannel = (ApItem.FunctionEnabled)(tmpModeRetValue == 1 ? 1 : 0);
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
+                ap.WirelessProps2.AutoChannel = tmpModeRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
             }
             else
             {
                 ap.WirelessProps2.AutoChannel = ApItem.FunctionEnabled.DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELNO));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELNO));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue != 0)
                 {
                     ap.WirelessProps6.ChannelManual6 = (ApItem.WirelessChannelManual6)tmpModeRetValue;
@@ -366,10 +357,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.ChannelManual6 = ApItem.WirelessChannelManual6.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue != 0)
                 {
                     ap.WirelessProps5.ChannelManual5 = ApItem.GetChannel5(tmpModeRetValue);
@@ -384,10 +375,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps5.ChannelManual5 = ApItem.WirelessChannelManual5.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0 && tmpModeRetValue <= 13)
                 {
                     ap.WirelessProps2.ChannelManual2 = (ApItem.WirelessChannelManual2)tmpModeRetValue;
@@ -406,12 +397,12 @@ namespace APManagerApSytemex
                 ap.WirelessProps2.ChannelManual2 = ApItem.WirelessChannelManual2.WIRELESS_DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELRANGE));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELRANGE));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue != 0 && tmpModeRetValue > 6)
                 {
                     ap.WirelessProps6.ChannelAuto6 = (ApItem.WirelessChannelAuto6)tmpModeRetValue;
@@ -426,10 +417,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.ChannelAuto6 = ApItem.WirelessChannelAuto6.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue != 0 && tmpModeRetValue > 2)
                 {
                     ap.WirelessProps5.ChannelAuto5 = (ApItem.WirelessChannelAuto5)tmpModeRetValue;
@@ -444,10 +435,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps5.ChannelAuto5 = ApItem.WirelessChannelAuto5.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue != 0 && tmpModeRetValue < 3)
                 {
                     ap.WirelessProps2.ChannelAuto2 = (ApItem.WirelessChannelAuto2)tmpModeRetValue;
@@ -462,12 +453,12 @@ namespace APManagerApSytemex
                 ap.WirelessProps2.ChannelAuto2 = ApItem.WirelessChannelAuto2.WIRELESS_DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELWIDTH));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELWIDTH));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps6.BandWidth = (ApItem.WirelessBandWidth)tmpModeRetValue;
@@ -482,10 +473,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.BandWidth = ApItem.WirelessBandWidth.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps5.BandWidth = (ApItem.WirelessBandWidth)tmpModeRetValue;
@@ -508,10 +499,10 @@ namespace APManagerApSytemex
                 }
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps2.BandWidth = (ApItem.WirelessBandWidth)tmpModeRetValue;
@@ -526,12 +517,12 @@ namespace APManagerApSytemex
                 ap.WirelessProps2.BandWidth = ApItem.WirelessBandWidth.WIRELESS_DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELBSS));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELBSS));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps6.Bss = (ApItem.WirelessBSS)tmpModeRetValue;
@@ -546,10 +537,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.Bss = ApItem.WirelessBSS.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps5.Bss = (ApItem.WirelessBSS)tmpModeRetValue;
@@ -564,10 +555,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps5.Bss = ApItem.WirelessBSS.WIRELESS_DISABLED;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpModeRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpModeRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 if (tmpModeRetValue > 0)
                 {
                     ap.WirelessProps2.Bss = (ApItem.WirelessBSS)tmpModeRetValue;
@@ -582,12 +573,12 @@ namespace APManagerApSytemex
                 ap.WirelessProps2.Bss = ApItem.WirelessBSS.WIRELESS_DISABLED;
             }
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELTXPOWE));
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_AUTOCHANNELTXPOWE));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
             if (tmpIndex != -1)
             {
-                tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 ap.WirelessProps6.TxPower = tmpRetValue;
             }
             else
@@ -595,10 +586,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps6.TxPower = 0;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (tmpIndex != -1)
             {
-                tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 ap.WirelessProps5.TxPower = tmpRetValue;
             }
             else
@@ -606,10 +597,10 @@ namespace APManagerApSytemex
                 ap.WirelessProps5.TxPower = 0;
             }
 
-            tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+            tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
             if (tmpIndex != -1)
             {
-                tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                 ap.WirelessProps2.TxPower = tmpRetValue;
             }
             else
@@ -620,12 +611,12 @@ namespace APManagerApSytemex
 
             if (ap.VersionCheckValue >= FirmwareVersion.AFTER_PHASE2)
             {
-                alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED));
-                tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
+                alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WIRELESSMODE_NUMBEROFSSIDENBALED));
+                tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
 
                 if (tmpIndex != -1)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                     ap.WirelessProps6.MaxSSID = tmpRetValue;
                 }
                 else
@@ -633,10 +624,10 @@ namespace APManagerApSytemex
                     ap.WirelessProps6.MaxSSID = 0;
                 }
 
-                tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+                tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
                 if (tmpIndex != -1)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                     ap.WirelessProps5.MaxSSID = tmpRetValue;
                 }
                 else
@@ -644,10 +635,10 @@ namespace APManagerApSytemex
                     ap.WirelessProps5.MaxSSID = 0;
                 }
 
-                tmpIndex = alVbm.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
+                tmpIndex = alVbMode.FindIndex(x => x.Oid.ToString().EndsWith(".4"));
                 if (tmpIndex != -1)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbm[tmpIndex].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbMode[tmpIndex].Value.ToString());
                     ap.WirelessProps2.MaxSSID = tmpRetValue;
                 }
                 else
@@ -657,82 +648,82 @@ namespace APManagerApSytemex
             }
 
             // SSID
-            alVbi = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_NAME));
-            alSigIfIndex = GetIgnoreOid(alVbi);
-            alVbi = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_NAME, alVbi, alSigIfIndex);
+            alVbName = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_NAME));
+            alEmptySsidIndex = GetEmptySsidIndexes(alVbName);
+            alVbName = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_NAME, alVbName, alEmptySsidIndex);
 
-            info = new SsidItem[alVbi.Count];
+            info = new SsidItem[alVbName.Count];
             alIfIndex = new List<int>();
-            for (int i = 0; i < alVbi.Count; i++)
+            for (int i = 0; i < alVbName.Count; i++)
             {
-                string tmpStr = alVbi[i].Oid.ToString().Replace(SytemexOid.SSIDINFORMAITON_NAME, "");
+                string tmpStr = alVbName[i].Oid.ToString().Replace(SytemexOid.SSIDINFORMAITON_NAME, "");
                 alIfIndex.Add(Convert.ToInt32(tmpStr));
             }
 
             alVbIndex = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_INDEX));
-            alVbIndex = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_INDEX, alVbIndex, alSigIfIndex);
+            alVbIndex = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_INDEX, alVbIndex, alEmptySsidIndex);
 
-            alVbm = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_AUTHMODE));
-            alVbm = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_AUTHMODE, alVbm, alSigIfIndex);
+            alVbMode = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_AUTHMODE));
+            alVbMode = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_AUTHMODE, alVbMode, alEmptySsidIndex);
 
-            alVbw = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WPATYPE));
-            alVbw = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WPATYPE, alVbw, alSigIfIndex);
+            alVbWpaType = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WPATYPE));
+            alVbWpaType = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WPATYPE, alVbWpaType, alEmptySsidIndex);
 
-            alVbk = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_KEYLENGTH));
-            alVbk = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_KEYLENGTH, alVbk, alSigIfIndex);
+            alVbKeyLength = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_KEYLENGTH));
+            alVbKeyLength = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_KEYLENGTH, alVbKeyLength, alEmptySsidIndex);
 
-            alVbt = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WEPKEYTYPE));
-            alVbt = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WEPKEYTYPE, alVbt, alSigIfIndex);
+            alVbWepKeyType = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WEPKEYTYPE));
+            alVbWepKeyType = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WEPKEYTYPE, alVbWepKeyType, alEmptySsidIndex);
 
-            alVbxxx = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WEPENCRYPTKEY));
-            alVbxxx = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WEPENCRYPTKEY, alVbxxx, alSigIfIndex);
+            alVbWepKey = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WEPENCRYPTKEY));
+            alVbWepKey = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WEPENCRYPTKEY, alVbWepKey, alEmptySsidIndex);
 
-            alVbxxx3 = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WPAENCRYPTTYPE));
-            alVbxxx3 = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WPAENCRYPTTYPE, alVbxxx3, alSigIfIndex);
+            alVbWpaEncryptType = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_WPAENCRYPTTYPE));
+            alVbWpaEncryptType = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_WPAENCRYPTTYPE, alVbWpaEncryptType, alEmptySsidIndex);
 
-            alVbxxx5 = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_PRESHAREDKEYTYPE));
-            alVbxxx5 = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_PRESHAREDKEYTYPE, alVbxxx5, alSigIfIndex);
+            alVbPskType = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_PRESHAREDKEYTYPE));
+            alVbPskType = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_PRESHAREDKEYTYPE, alVbPskType, alEmptySsidIndex);
 
             alVbPsk = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_PRESHAREDKEY));
-            alVbPsk = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_PRESHAREDKEY, alVbPsk, alSigIfIndex);
+            alVbPsk = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_PRESHAREDKEY, alVbPsk, alEmptySsidIndex);
 
             alVbAddAuth = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_ADDAUTH));
-            alVbAddAuth = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_ADDAUTH, alVbAddAuth, alSigIfIndex);
+            alVbAddAuth = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_ADDAUTH, alVbAddAuth, alEmptySsidIndex);
 
             alVbBroadcast = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_BROADCAST));
-            alVbBroadcast = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_BROADCAST, alVbBroadcast, alSigIfIndex);
+            alVbBroadcast = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_BROADCAST, alVbBroadcast, alEmptySsidIndex);
 
             alVbSeparator = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMAITON_SEPARATOR));
-            alVbSeparator = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_SEPARATOR, alVbSeparator, alSigIfIndex);
+            alVbSeparator = RemoveIllegalSSID(SytemexOid.SSIDINFORMAITON_SEPARATOR, alVbSeparator, alEmptySsidIndex);
 
             alVbMacRadiusType = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMATION_MACRADIUSTYPE));
-            alVbMacRadiusType = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACRADIUSTYPE, alVbMacRadiusType, alSigIfIndex);
+            alVbMacRadiusType = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACRADIUSTYPE, alVbMacRadiusType, alEmptySsidIndex);
 
             alVbMacRadiusPassword = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMATION_MACRADIUSPASSWORD));
-            alVbMacRadiusPassword = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACRADIUSPASSWORD, alVbMacRadiusPassword, alSigIfIndex);
+            alVbMacRadiusPassword = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACRADIUSPASSWORD, alVbMacRadiusPassword, alEmptySsidIndex);
 
             alVbKeyRenew = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMATION_KEYRENEWINTERVAL));
-            alVbKeyRenew = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_KEYRENEWINTERVAL, alVbKeyRenew, alSigIfIndex);
+            alVbKeyRenew = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_KEYRENEWINTERVAL, alVbKeyRenew, alEmptySsidIndex);
 
             alVbLoadBalancing = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMATION_LOADBALANCING));
-            alVbLoadBalancing = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_LOADBALANCING, alVbLoadBalancing, alSigIfIndex);
+            alVbLoadBalancing = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_LOADBALANCING, alVbLoadBalancing, alEmptySsidIndex);
 
             alVbMacFilter = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.SSIDINFORMATION_MACADDRESSFILTER));
-            alVbMacFilter = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACADDRESSFILTER, alVbMacFilter, alSigIfIndex);
-            for (int i = 0; i < alVbi.Count; i++)
+            alVbMacFilter = RemoveIllegalSSID(SytemexOid.SSIDINFORMATION_MACADDRESSFILTER, alVbMacFilter, alEmptySsidIndex);
+            for (int i = 0; i < alVbName.Count; i++)
             {
                 info[i] = new SsidItem();
                 info[i].StationList = new List<StationItem>();
-                info[i].Ssid = alVbi[i].Value.ToString();
+                info[i].Ssid = alVbName[i].Value.ToString();
                 info[i].ifNumber = alIfIndex[i];
                 info[i].index = Convert.ToInt32(alVbIndex[i].Value.ToString());
 
-                int authRetValue = Convert.ToInt32(alVbm[i].Value.ToString());
-                int wpa_typeRetValue = Convert.ToInt32(alVbw[i].Value.ToString());
+                int authRetValue = Convert.ToInt32(alVbMode[i].Value.ToString());
+                int wpa_typeRetValue = Convert.ToInt32(alVbWpaType[i].Value.ToString());
                 if (ap.IsWPA3Support)
                 {
-                    bool isSupported5GHz = (alIfIndex[i] < 60 || alIfIndex[i] >= 80) ? false : true;
-                    info[i].auth = GetWPA3supportAuth(authRetValue, wpa_typeRetValue, isSupported5GHz);
+                    bool is6GHz = (alIfIndex[i] < 60 || alIfIndex[i] >= 80) ? false : true;
+                    info[i].auth = GetWPA3supportAuth(authRetValue, wpa_typeRetValue, is6GHz);
                 }
                 else
                 {
@@ -740,7 +731,7 @@ namespace APManagerApSytemex
                 }
 
                 tmpRetValue = Convert.ToInt32(alVbAddAuth[i].Value.ToString());
-                info[i].additional = (SsidItem.AdditionalAuth)((tmpRetValue == 0) ? 1 : tmpRetValue);
+                info[i].additional = (tmpRetValue == 0) ? SsidItem.AdditionalAuth.NONE : (SsidItem.AdditionalAuth)tmpRetValue;
                 if (Convert.ToInt32(alVbBroadcast[i].Value.ToString()) == 2)
                 {
                     info[i].broadcast_ssid = ApItem.FunctionEnabled.ENABLED;
@@ -824,91 +815,91 @@ namespace APManagerApSytemex
 
                 if (info[i].auth == SsidItem.Auth.WEP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbk[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbKeyLength[i].Value.ToString());
                     info[i].key_length = (SsidItem.WEPKeyLength)tmpRetValue;
                     if (info[i].key_length == SsidItem.WEPKeyLength.BIT_64)
                     {
-                        tmpRetValue = Convert.ToInt32(alVbt[i].Value.ToString());
+                        tmpRetValue = Convert.ToInt32(alVbWepKeyType[i].Value.ToString());
                         info[i].key_type64 = (SsidItem.WEPKeyType64)tmpRetValue;
                     }
                     else
                     {
-                        tmpRetValue = Convert.ToInt32(alVbt[i].Value.ToString());
+                        tmpRetValue = Convert.ToInt32(alVbWepKeyType[i].Value.ToString());
                         info[i].key_type128 = (SsidItem.WEPKeyType128)tmpRetValue;
                     }
 
-                    info[i].wep_key = alVbxxx[i].Value.ToString();
+                    info[i].wep_key = alVbWepKey[i].Value.ToString();
                 }
                 else if (info[i].auth == SsidItem.Auth.IEEE802)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbk[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbKeyLength[i].Value.ToString());
                     info[i].key_length = (SsidItem.WEPKeyLength)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA_EAP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa_eap_enc = (SsidItem.AuthWpaEapEnc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA2_EAP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa2_eap_enc = (SsidItem.AuthWpa2EapEnc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA_MIX_EAP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa_mix_eap_enc = (SsidItem.AuthWpaMixEapEnc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA_PSK)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa_psk_enc = (SsidItem.AuthWpaPskEnc)tmpRetValue;
-                    tmpRetValue = Convert.ToInt32(alVbxxx5[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbPskType[i].Value.ToString());
                     info[i].psk_type = (SsidItem.PSKType)tmpRetValue;
                     info[i].wpa_psk = alVbPsk[i].Value.ToString();
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA2_PSK)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa2_psk_enc = (SsidItem.AuthWpa2PskEnc)tmpRetValue;
-                    tmpRetValue = Convert.ToInt32(alVbxxx5[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbPskType[i].Value.ToString());
                     info[i].psk_type = (SsidItem.PSKType)tmpRetValue;
                     info[i].wpa_psk = alVbPsk[i].Value.ToString();
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA_MIX_PSK)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa_mix_psk_enc = (SsidItem.AuthWpaMixPskEnc)tmpRetValue;
-                    tmpRetValue = Convert.ToInt32(alVbxxx5[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbPskType[i].Value.ToString());
                     info[i].psk_type = (SsidItem.PSKType)tmpRetValue;
                     info[i].wpa_psk = alVbPsk[i].Value.ToString();
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA3_EAP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa3_eap_enc = (SsidItem.AuthWpa3EapEnc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA3_EAP192)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa3_eap192_enc = (SsidItem.AuthWpa3Eap192Enc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA2_3_MIX_EAP)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa2_3_mix_eap_enc = (SsidItem.AuthWpa2_3MixEapEnc)tmpRetValue;
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA3_PSK)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa3_psk_enc = (SsidItem.AuthWpa3PskEnc)tmpRetValue;
                     info[i].wpa_psk = alVbPsk[i].Value.ToString();
                 }
                 else if (info[i].auth == SsidItem.Auth.WPA2_3_MIX_PSK)
                 {
-                    tmpRetValue = Convert.ToInt32(alVbxxx3[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbWpaEncryptType[i].Value.ToString());
                     info[i].wpa2_3_mix_psk_enc = (SsidItem.AuthWpa2_3MixPskEnc)tmpRetValue;
-                    tmpRetValue = Convert.ToInt32(alVbxxx5[i].Value.ToString());
+                    tmpRetValue = Convert.ToInt32(alVbPskType[i].Value.ToString());
                     info[i].psk_type = (SsidItem.PSKType)tmpRetValue;
                     info[i].wpa_psk = alVbPsk[i].Value.ToString();
                 }
@@ -926,7 +917,7 @@ namespace APManagerApSytemex
                 }
             }
 
-            int idx5 = alVbi.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
+            int idx5 = alVbName.FindIndex(x => x.Oid.ToString().EndsWith(".3"));
             if (idx5 != -1)
             {
                 info[0].freq = SsidItem.Frequency.FREQUENCY_5;
@@ -1038,28 +1029,28 @@ namespace APManagerApSytemex
                     {
                         try
                         {
-                            SsidItem.Frequency fq;
-                            int p = Convert.ToInt32(alBand[i].Value.ToString());
-                            if (p == 2)
+                            SsidItem.Frequency stationFreq;
+                            int bandCode = Convert.ToInt32(alBand[i].Value.ToString());
+                            if (bandCode == 2)
                             {
-                                fq = SsidItem.Frequency.FREQUENCY_2;
+                                stationFreq = SsidItem.Frequency.FREQUENCY_2;
                             }
-                            else if (p == 5)
+                            else if (bandCode == 5)
                             {
-                                fq = SsidItem.Frequency.FREQUENCY_5;
+                                stationFreq = SsidItem.Frequency.FREQUENCY_5;
                             }
-                            else if (p == 6)
+                            else if (bandCode == 6)
                             {
-                                fq = SsidItem.Frequency.FREQUENCY_6;
+                                stationFreq = SsidItem.Frequency.FREQUENCY_6;
                             }
                             else
                             {
                                 continue;
                             }
-                            int q = ap.SsidList.FindIndex(x => x.Ssid == stas[i].Ssid && x.freq == fq);
-                            if (q >= 0)
+                            int ssidIndex = ap.SsidList.FindIndex(x => x.Ssid == stas[i].Ssid && x.freq == stationFreq);
+                            if (ssidIndex >= 0)
                             {
-                                ap.SsidList[q].StationList.Add(stas[i]);
+                                ap.SsidList[ssidIndex].StationList.Add(stas[i]);
                             }
                         }
                         catch (FormatException)
@@ -1090,11 +1081,11 @@ namespace APManagerApSytemex
             if (ap.IsMLOSupport)
             {
                 tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLO_FUNCTIONALITY);
-                List<Vb> MLOstations;
+                List<Vb> alVbMloMac;
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.MLO.Enabled = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.MLO.Enabled = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -1226,7 +1217,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.MLO.BroadcastSSID = (ApItem.FunctionEnabled)(tmpRetValue == 2 ? 1 : 0);
+                    ap.MLO.BroadcastSSID = tmpRetValue == 2 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -1332,8 +1323,7 @@ namespace APManagerApSytemex
                 tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLO_MACADDRESSFILTER);
                 if (tmpInt >= 0)
                 {
-                    int retVal = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.MLO.MacAddressFilter = retVal;
+                    ap.MLO.MacAddressFilter = Convert.ToInt32(vbs[tmpInt].Value.ToString());
                 }
                 else
                 {
@@ -1341,21 +1331,21 @@ namespace APManagerApSytemex
                 }
 
                 //stations
-                MLOstations = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_MAC));
-                for (int i = 0; i < MLOstations.Count; i++)
+                alVbMloMac = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_MAC));
+                for (int i = 0; i < alVbMloMac.Count; i++)
                 {
-                    string mac = MLOstations[i].Oid.ToString().Replace(SytemexOid.MLOCLIENTINFORMATION_MAC, "");
+                    string rowSuffix = alVbMloMac[i].Oid.ToString().Replace(SytemexOid.MLOCLIENTINFORMATION_MAC, "");
                     StationItem station = new StationItem();
                     station.ConnectionTime = TimeSpan.MinValue;
                     station.ConnectionStartDate = DateTime.MinValue;
-                    station.MacAddressString = MLOstations[i].Value.ToString();
+                    station.MacAddressString = alVbMloMac[i].Value.ToString();
 
-                    tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLOCLIENTINFORMATION_SSID + mac);
+                    tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLOCLIENTINFORMATION_SSID + rowSuffix);
                     if (tmpInt >= 0)
                     {
                         station.Ssid = vbs[tmpInt].Value.ToString();
 
-                        tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLOCLIENTINFORMATION_IP + mac);
+                        tmpInt = vbs.FindIndex(x => x.Oid.ToString() == SytemexOid.MLOCLIENTINFORMATION_IP + rowSuffix);
                         if (tmpInt >= 0)
                         {
                             station.ipAddressString = vbs[tmpInt].Value.ToString();
@@ -1365,36 +1355,36 @@ namespace APManagerApSytemex
                             station.ipAddressString = string.Empty;
                         }
 
-                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_2G) && x.Oid.ToString().EndsWith(mac));
+                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_2G) && x.Oid.ToString().EndsWith(rowSuffix));
                         if (alVbp.Count > 0)
                         {
                             MLOStationItem msi2g = GetMloStationItem(SsidItem.Frequency.FREQUENCY_2, alVbp);
                             station.MLOStationList.Add(msi2g);
                         }
-                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_5G) && x.Oid.ToString().EndsWith(mac));
+                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_5G) && x.Oid.ToString().EndsWith(rowSuffix));
                         if (alVbp.Count > 0)
                         {
                             MLOStationItem msi5g = GetMloStationItem(SsidItem.Frequency.FREQUENCY_5, alVbp);
                             station.MLOStationList.Add(msi5g);
                         }
-                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_6G) && x.Oid.ToString().EndsWith(mac));
+                        alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.MLOCLIENTINFORMATION_6G) && x.Oid.ToString().EndsWith(rowSuffix));
                         if (alVbp.Count > 0)
                         {
                             MLOStationItem msi6g = GetMloStationItem(SsidItem.Frequency.FREQUENCY_6, alVbp);
                             station.MLOStationList.Add(msi6g);
                         }
-                        int yf = ap.SsidList.FindIndex(x => x.Ssid == station.Ssid && x.freq == SsidItem.Frequency.FREQUENCY_MLO);
-                        if (yf >= 0)
+                        int mloSsidIndex = ap.SsidList.FindIndex(x => x.Ssid == station.Ssid && x.freq == SsidItem.Frequency.FREQUENCY_MLO);
+                        if (mloSsidIndex >= 0)
                         {
-                            ap.SsidList[yf].StationList.Add(station);
+                            ap.SsidList[mloSsidIndex].StationList.Add(station);
                         }
                     }
                 }
             }
 
-            if (ap.RadiusServer.Length < 8)
+            if (ap.RadiusServer.Length < (int)ApItem.RadiusServerPropertyType.Max)
             {
-                Array.Resize<ApItem.RadiusServerProperties>(ref ap.RadiusServer, 8);
+                Array.Resize<ApItem.RadiusServerProperties>(ref ap.RadiusServer, (int)ApItem.RadiusServerPropertyType.Max);
             }
             if (ap.VersionCheckValue >= FirmwareVersion.AFTER_PHASE2)
             {
@@ -1403,7 +1393,7 @@ namespace APManagerApSytemex
                 ap.RadiusServer[0] = new ApItem.RadiusServerProperties();
                 ap.RadiusServer[6] = new ApItem.RadiusServerProperties();
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SERVER)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SERVER));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1425,7 +1415,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[6].Url = alVbp[tmpIndex].Value.ToString();
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_AUTHPORT)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_AUTHPORT));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1451,7 +1441,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[6].AuthPort = tmpRetValue;
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SHAREDSECRET)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SHAREDSECRET));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1473,7 +1463,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[6].SharedSecret = alVbp[tmpIndex].Value.ToString();
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SESSIONTIMEOUT)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_SESSIONTIMEOUT));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1501,7 +1491,7 @@ namespace APManagerApSytemex
 
                 if (ap.IsRadiusManagementPortSupport)
                 {
-                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_ACCOUNTING)).ToList();
+                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_ACCOUNTING));
                     tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                     if (tmpIndex != -1)
                     {
@@ -1527,7 +1517,7 @@ namespace APManagerApSytemex
                         ap.RadiusServer[6].Management = (tmpRetValue == 1);
                     }
 
-                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_ACCOUNTINGPORT)).ToList();
+                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_PRIMARY_ACCOUNTINGPORT));
                     tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                     if (tmpIndex != -1)
                     {
@@ -1570,7 +1560,7 @@ namespace APManagerApSytemex
                 ap.RadiusServer[1] = new ApItem.RadiusServerProperties();
                 ap.RadiusServer[7] = new ApItem.RadiusServerProperties();
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SERVER)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SERVER));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1592,7 +1582,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[7].Url = alVbp[tmpIndex].Value.ToString();
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_AUTHPORT)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_AUTHPORT));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1618,7 +1608,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[7].AuthPort = tmpRetValue;
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SHAREDSECRET)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SHAREDSECRET));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1640,7 +1630,7 @@ namespace APManagerApSytemex
                     ap.RadiusServer[7].SharedSecret = alVbp[tmpIndex].Value.ToString();
                 }
 
-                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SESSIONTIMEOUT)).ToList();
+                alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_SESSIONTIMEOUT));
                 tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                 if (tmpIndex != -1)
                 {
@@ -1668,7 +1658,7 @@ namespace APManagerApSytemex
 
                 if (ap.IsRadiusManagementPortSupport)
                 {
-                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_ACCOUNTING)).ToList();
+                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_ACCOUNTING));
                     tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                     if (tmpIndex != -1)
                     {
@@ -1694,7 +1684,7 @@ namespace APManagerApSytemex
                         ap.RadiusServer[7].Management = (tmpRetValue == 1);
                     }
 
-                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_ACCOUNTINGPORT)).ToList();
+                    alVbp = vbs.FindAll(x => x.Oid.ToString().Contains(SytemexOid.RADIUS_SECONDARY_ACCOUNTINGPORT));
                     tmpIndex = alVbp.FindIndex(x => x.Oid.ToString().EndsWith(".2"));
                     if (tmpIndex != -1)
                     {
@@ -1970,7 +1960,7 @@ namespace APManagerApSytemex
                         if (alVbp.Count > 0)
                         {
                             tmpRetValue = Convert.ToInt32(alVbp[0].Value.ToString());
-                            ap.GuestNetworkProps.availablePort.PortType = (ApItem.AvailablePortType)(tmpRetValue == 2 ? 2 : 1);
+                            ap.GuestNetworkProps.availablePort.PortType = tmpRetValue == 2 ? ApItem.AvailablePortType.WebMailOnly : ApItem.AvailablePortType.NoRestriction;
                         }
                         else
                         {
@@ -2048,7 +2038,7 @@ namespace APManagerApSytemex
                     if (alVbp.Count > 0)
                     {
                         tmpRetValue = Convert.ToInt32(alVbp[0].Value.ToString());
-                        ap.EmergencyAvailablePort.PortType = (ApItem.AvailablePortType)(tmpRetValue == 2 ? 2 : 1);
+                        ap.EmergencyAvailablePort.PortType = tmpRetValue == 2 ? ApItem.AvailablePortType.WebMailOnly : ApItem.AvailablePortType.NoRestriction;
                     }
                     else
                     {
@@ -2603,7 +2593,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.Enabled = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.Enabled = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2614,7 +2604,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.ProxyServerUsed = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.ProxyServerUsed = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2665,7 +2655,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.RemoteControlPermission = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.RemoteControlPermission = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2676,7 +2666,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.ConfigFileUploadPermission = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.ConfigFileUploadPermission = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2687,7 +2677,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.LogFileUploadPermission = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.LogFileUploadPermission = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2698,7 +2688,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.AdminLink.ClientFileUploadPermission = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.AdminLink.ClientFileUploadPermission = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2749,7 +2739,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.FwAutoUpdate.Enabled = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.FwAutoUpdate.Enabled = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2778,7 +2768,7 @@ namespace APManagerApSytemex
                 if (tmpInt >= 0)
                 {
                     tmpRetValue = Convert.ToInt32(vbs[tmpInt].Value.ToString());
-                    ap.FwAutoUpdate.UpdateFlag = (ApItem.FunctionEnabled)(tmpRetValue == 1 ? 1 : 0);
+                    ap.FwAutoUpdate.UpdateFlag = tmpRetValue == 1 ? ApItem.FunctionEnabled.ENABLED : ApItem.FunctionEnabled.DISABLED;
                 }
                 else
                 {
@@ -2790,8 +2780,7 @@ namespace APManagerApSytemex
                     OctetString os = (OctetString)(vbs[tmpInt].Value);
                     if (os.IsHex)
                     {
-                    string updateTime = Encoding.GetEncoding("utf-8").GetString(os.ToArray());
-                    ap.FwAutoUpdate.AutoUpdateTime = updateTime;
+                        ap.FwAutoUpdate.AutoUpdateTime = Encoding.GetEncoding("utf-8").GetString(os.ToArray());
                     }
                     else
                     {

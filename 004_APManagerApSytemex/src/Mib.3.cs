@@ -110,10 +110,10 @@ namespace APManagerApSytemex
 
                         // A client is added only to an SSID that matches both its name and its
                         // band. A client whose network is not in SsidList is dropped.
-                        int apFoundIndex = ap.SsidList.FindIndex(x => x.Ssid == stationItems[index].Ssid && x.freq == freq);
-                        if (apFoundIndex >= 0)
+                        int ssidIndex = ap.SsidList.FindIndex(x => x.Ssid == stationItems[index].Ssid && x.freq == freq);
+                        if (ssidIndex >= 0)
                         {
-                            ap.SsidList[apFoundIndex].StationList.Add(stationItems[index]);
+                            ap.SsidList[ssidIndex].StationList.Add(stationItems[index]);
                         }
                     }
                     catch (FormatException)
@@ -245,13 +245,13 @@ namespace APManagerApSytemex
                 lastDigit = "2.";
             }
 
-            string Oid = SytemexOid.WIRELESSMODE_DETAIL_CONN_DISCONN_HISTORY;
+            string tableOid = SytemexOid.WIRELESSMODE_DETAIL_CONN_DISCONN_HISTORY;
             List<string> fmtOids = new List<string>();
             // Builds six column prefixes, columns 1 to 6, to match the six values each
             // ConnDisconnHistoryItem takes.
-            for (int i = 1; i < 0 + 7; i++)
+            for (int i = 1; i < 7; i++)
             {
-                fmtOids.Add(Oid + ".2.1." + i.ToString() + "." + lastDigit);
+                fmtOids.Add(tableOid + ".2.1." + i.ToString() + "." + lastDigit);
             }
 
             // Rows are read from 1 upward, at most 500. The first row whose column 1 is missing
@@ -296,11 +296,11 @@ namespace APManagerApSytemex
                 lastDigit = "2.";
             }
 
-            string Oid = SytemexOid.WIRELESSMODE_DETAIL_NEIGHBOR_AP;
+            string tableOid = SytemexOid.WIRELESSMODE_DETAIL_NEIGHBOR_AP;
             List<string> fmtOids = new List<string>();
-            for (int i = 1; i < 0 + 4; i++)
+            for (int i = 1; i < 4; i++)
             {
-                fmtOids.Add(Oid + ".2.1." + i.ToString() + "." + lastDigit);
+                fmtOids.Add(tableOid + ".2.1." + i.ToString() + "." + lastDigit);
             }
 
             // Stops at the first row missing column 1, so rows after a gap are not read.
@@ -341,9 +341,7 @@ namespace APManagerApSytemex
 
         public static string SystemToProductName(Vb vb)
         {
-            string retString = null;
-            retString = vb.Value.ToString();
-            return retString;
+            return vb.Value.ToString();
         }
 
         /// <summary>
@@ -483,7 +481,7 @@ namespace APManagerApSytemex
         /// Collects the table indexes of SSIDs with empty names. The index is the OID with the name
         /// column prefix removed and the remaining dots stripped. Example: prefix + ".3" gives 3.
         /// </summary>
-        public static List<int> GetIgnoreOid(List<Vb> ssidNames)
+        public static List<int> GetEmptySsidIndexes(List<Vb> ssidNames)
         {
             List<int> ret = new List<int>();
             for (int i = 0; i < ssidNames.Count; i++)
@@ -502,9 +500,9 @@ namespace APManagerApSytemex
         /// with its separating dot. The list passed in is changed in place and returned, not
         /// copied.
         /// </summary>
-        public static List<Vb> RemoveIllegalSSID(string oid, List<Vb> vb, List<int> ignores)
+        public static List<Vb> RemoveIllegalSSID(string oid, List<Vb> vbs, List<int> ignores)
         {
-            List<Vb> ret = vb;
+            List<Vb> ret = vbs;
 
             for (int i = 0; i < ignores.Count; i++)
             {
@@ -838,11 +836,11 @@ namespace APManagerApSytemex
             List<Vb> macAddressVblist = vblist.FindAll(x => x.Oid.ToString().Contains(SytemexOid.WDSCONNINFORMATION_MAC));
             for (int i = 0; i < macAddressVblist.Count; i++)
             {
-                string mac = macAddressVblist[i].Oid.ToString().Replace(SytemexOid.WDSCONNINFORMATION_MAC, "");
+                string rowSuffix = macAddressVblist[i].Oid.ToString().Replace(SytemexOid.WDSCONNINFORMATION_MAC, "");
                 WDSParameter.WDSConnectionItem wdsConnection = new WDSParameter.WDSConnectionItem();
                 wdsConnection.MACAddress = macAddressVblist[i].Value.ToString();
 
-                foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_BANDTYPE + mac);
+                foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_BANDTYPE + rowSuffix);
                 // Rows on bands 2, 5 or 6 are kept only when they match the requested frequency.
                 // Other band codes pass the filter, but a row with no band entry is never added.
                 if (foundIndex >= 0)
@@ -879,7 +877,7 @@ namespace APManagerApSytemex
                         }
                     }
 
-                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_CONNECTIONTIME + mac);
+                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_CONNECTIONTIME + rowSuffix);
                     if (foundIndex >= 0)
                     {
                         wdsConnection.ConnectionTime = ConvetToTimeSpan(vblist[foundIndex].Value.ToString());
@@ -889,7 +887,7 @@ namespace APManagerApSytemex
                         wdsConnection.ConnectionTime = TimeSpan.MinValue;
                     }
 
-                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_TIMESTAMP + mac);
+                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_TIMESTAMP + rowSuffix);
                     if (foundIndex >= 0)
                     {
                         // A timestamp that cannot be parsed is recorded as MinValue here, rather
@@ -909,11 +907,10 @@ namespace APManagerApSytemex
                         wdsConnection.ConnectionStartDate = DateTime.MinValue;
                     }
 
-                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_SIGNAL + mac);
+                    foundIndex = vblist.FindIndex(x => x.Oid.ToString() == SytemexOid.WDSCONNINFORMATION_SIGNAL + rowSuffix);
                     if (foundIndex >= 0)
                     {
-                        int wdsSignal = Convert.ToInt32(vblist[foundIndex].Value.ToString());
-                        wdsConnection.Signal = wdsSignal;
+                        wdsConnection.Signal = Convert.ToInt32(vblist[foundIndex].Value.ToString());
                     }
                     else
                     {

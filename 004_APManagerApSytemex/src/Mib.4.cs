@@ -48,11 +48,9 @@ namespace APManagerApSytemex
             index = vblist.FindIndex(x => x.Oid.ToString().Contains(oid + "2."));
             if (index >= 0)
             {
-                int sig;
                 // A present but non-numeric value is not caught here, so the FormatException
                 // leaves this method.
-                sig = Convert.ToInt32(vblist[index].Value.ToString());
-                mlo.Signal = sig;
+                mlo.Signal = Convert.ToInt32(vblist[index].Value.ToString());
             }
             else
             {

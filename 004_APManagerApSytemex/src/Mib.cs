@@ -54,8 +54,8 @@ namespace APManagerApSytemex
         /// <summary>
         /// Reads the first varbind whose OID contains the given OID as an integer and maps it to
         /// enum T, which must be an enum type. When the OID is missing, the value is not an
-        /// integer, or the number is not a defined member, it logs and returns the member whose
-        /// value is 1.
+        /// integer, or the number is not a defined member, it logs and returns (T)1, which is not
+        /// a member of every T (TxPower has no 1).
         /// </summary>
         private static T OidToEnum<T>(ApItem ap, List<SnmpSharpNet.Vb> vbs, string oid)
         {
