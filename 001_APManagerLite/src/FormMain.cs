@@ -224,9 +224,9 @@ namespace APManagerLite
             {
                 // The MAC column is the key that ties a row to its ApDevice in apList. When no
                 // device has that MAC, the entry is null.
-                int column_ip = (int)ColumnAp.MacAddress;
+                int macColumn = (int)ColumnAp.MacAddress;
                 int selectNo = listViewAp.SelectedItems[i].Index;
-                string macAddr = listViewAp.Items[selectNo].SubItems[column_ip].Text;
+                string macAddr = listViewAp.Items[selectNo].SubItems[macColumn].Text;
                 lock (apList)
                 {
                     apDevices[i] = apList.Find(x => x.MacAddressString == macAddr);
@@ -372,18 +372,18 @@ namespace APManagerLite
         /// </summary>
         private static string WildCardMatchEvaluator(Match m)
         {
-            string tmp = m.Value;
-            if (tmp.Equals("?"))
+            string token = m.Value;
+            if (token.Equals("?"))
             {
                 return ".";
             }
-            else if (tmp.Equals("*"))
+            else if (token.Equals("*"))
             {
                 return ".*";
             }
             else
             {
-                return Regex.Escape(tmp);
+                return Regex.Escape(token);
             }
         }
 
@@ -443,19 +443,19 @@ namespace APManagerLite
 
 
                 // 追加
-                ListViewItem aitem = new ListViewItem(apDevice.Name);//主キーの列
-                aitem.ImageIndex = 0;
+                ListViewItem newItem = new ListViewItem(apDevice.Name);//主キーの列
+                newItem.ImageIndex = 0;
 
-                aitem.UseItemStyleForSubItems = false;
-                aitem.SubItems.Add(apDevice.IPAddressString);
-                aitem.SubItems.Add(apDevice.MacAddressString);
-                aitem.SubItems.Add(apDevice.ModelString);
-                aitem.SubItems.Add(apDevice.Version);
+                newItem.UseItemStyleForSubItems = false;
+                newItem.SubItems.Add(apDevice.IPAddressString);
+                newItem.SubItems.Add(apDevice.MacAddressString);
+                newItem.SubItems.Add(apDevice.ModelString);
+                newItem.SubItems.Add(apDevice.Version);
 
                 // A new row is added only if the filter accepts it.
-                if (updateListViewApFilter(aitem))
+                if (updateListViewApFilter(newItem))
                 {
-                    listViewAp.Items.Add(aitem);
+                    listViewAp.Items.Add(newItem);
                 }
             }
         }
@@ -480,7 +480,7 @@ namespace APManagerLite
         /// </summary>
         public void ApSearchStarted(bool isOheShot)
         {
-            // GUI Thread から呼びされる
+            // 検索スレッドから呼ばれる（UIスレッドではない）
         }
 
         /// <summary>
